@@ -1,0 +1,121 @@
+using System;
+using UnityEngine;
+
+public class DarkBarrackInfoBase : MonoBehaviour
+{
+	public UIGrid _scrollGrid;
+
+	public UIScrollView _scrollView;
+
+	public UI2DSprite buildingImg;
+
+	public UILabel buildingName;
+
+	public UILabel description;
+
+	public UILabel levelLabel;
+
+	public UISprite _levelSprite;
+
+	public GameObject _troopRef;
+
+	public GameObject _troopInfoButton;
+
+	public UILabel _troopName;
+
+	public UISprite _troopImage;
+
+	public UILabel _troopUnlockMessage;
+
+	public GameObject[] bars = new GameObject[2];
+
+	public UISprite[] powerIcons = new UISprite[2];
+
+	private void Start()
+	{
+	}
+
+	private void Update()
+	{
+	}
+
+	public void SetData(BuildingController build, int buildingId, int level)
+	{
+		// num is the last row index of the building's table and serves as the top level; a table
+		// with 6 rows gives num = 5.
+		int num = Constant.CSVBuildingData[buildingId + 2].Count - 1;
+		levelLabel.text = UIFunctions.GetTextDataFromKey("Level") + "-" + (level - 1);
+		buildingName.text = UIFunctions.GetTextDataFromKey(UIFunctions.GetBuildingName(buildingId));
+		description.text = UIFunctions.GetBuildingDescription(buildingId);
+		// A level of 0 is raised to 1 so that level - 1 indexes row 0 in the image and stat
+		// lookups below.
+		if (level == 0)
+		{
+			level = 1;
+		}
+		UIFunctions.DisplayBuildingImage(buildingImg, buildingId, level - 1, false, false, false, false);
+		buildingImg.transform.localScale = new Vector3(0.85f, 0.85f, 0.85f);
+		_troopUnlockMessage.gameObject.SetActive(false);
+		// The loop runs once, for troop id 10 only.
+		for (int i = 10; i <= 10; i++)
+		{
+			GameObject gameObject = UnityEngine.Object.Instantiate(_troopRef);
+			gameObject.name = string.Empty + i;
+			_scrollGrid.AddChild(gameObject.transform);
+			gameObject.SetActive(true);
+			gameObject.transform.localPosition = new Vector3(0f, 0f, 0f);
+			gameObject.transform.localScale = Vector3.one;
+			gameObject.GetComponent<TroopFrame>().costIcon.gameObject.SetActive(false);
+			gameObject.GetComponent<TroopFrame>().costlabel.text = UIFunctions.GetTextDataFromKey(UIFunctions.GetTroopName(i));
+			gameObject.GetComponent<TroopFrame>().id = i;
+			gameObject.GetComponent<TroopFrame>().Level = Singleton<CharacterManager>.Instance.GetCurrentTroopLevel((CharacterId)i);
+			Debug.Log(string.Concat("G-troop id: ", gameObject.GetComponent<TroopFrame>().id, " Level: ", gameObject.GetComponent<TroopFrame>().Level, " name: ", i, " d-Level: ", level));
+			UIFunctions.SetTroopFace(gameObject.GetComponent<TroopFrame>().face, i);
+			// The troop is greyed out and its cost icon shown only when level + 8 < 10, that is,
+			// level 1 or lower.
+			if (i > level + 8)
+			{
+				UIFunctions.SetSpriteToGray(gameObject, true);
+				gameObject.GetComponent<TroopFrame>().costIcon.gameObject.SetActive(true);
+				Debug.Log("into IF1");
+			}
+			// The unlock text appears up to level 2, one level longer than the grey-out; for troop
+			// 10 it names level 10 - 8 = 2.
+			if (i >= level + 8)
+			{
+				_troopUnlockMessage.gameObject.SetActive(true);
+				_troopUnlockMessage.color = Color.yellow;
+				_troopUnlockMessage.text = UIFunctions.GetTextDataFromKey("Level") + " " + (i - 8) + " " + UIFunctions.GetTextDataFromKey("JuiceBar_Name") + " " + UIFunctions.GetTextDataFromKey("Required");
+				Debug.Log("into IF2");
+			}
+			UIFunctions.SetSpriteToGray(gameObject.GetComponent<TroopFrame>().button.gameObject, false);
+		}
+		_scrollView.GetComponent<BoxCollider>().enabled = false;
+		InfoBarDetails[] array = new InfoBarDetails[2];
+		for (int j = 0; j < 2; j++)
+		{
+			array[j] = bars[j].GetComponent<InfoBarDetails>();
+		}
+		array[0].nameOfPower.text = UIFunctions.GetTextDataFromKey("Health");
+		powerIcons[0].spriteName = "Health";
+		// Column 4 holds health; the current level's row is compared with the top row num.
+		array[0].countOfPower.text = UIFunctions.GetStringWithComma(int.Parse(Constant.CSVBuildingData[buildingId + 2][level - 1][4])) + " / " + UIFunctions.GetStringWithComma(int.Parse(Constant.CSVBuildingData[buildingId + 2][num][4].ToString()));
+		// The bar fills by current over top health, so 500 / 1000 gives 0.5.
+		array[0].greenBar.value = float.Parse(Constant.CSVBuildingData[buildingId + 2][level - 1][4].ToString()) / float.Parse(Constant.CSVBuildingData[buildingId + 2][num][4].ToString());
+		array[0].gameObject.SetActive(true);
+		array[1].nameOfPower.text = UIFunctions.GetTextDataFromKey("TroopsUnlocked");
+		powerIcons[1].spriteName = "buddy";
+		// Troops unlocked counts level - 1 against num; level 3 of num 5 reads "2 / 5" and fills
+		// 0.4.
+		array[1].countOfPower.text = level - 1 + " / " + num;
+		array[1].greenBar.value = (float)(level - 1) / (float)num;
+		array[1].gameObject.SetActive(true);
+	}
+
+	public void OnInfoPressed(TroopFrame troop)
+	{
+		Debug.Log("DB-Id: " + troop.id + "DB-Level: " + troop.Level);
+		// The frame's own id and level, set in SetData, choose which troop details open.
+		InfoBase.CreateTroopInfo(troop.id, troop.Level, true);
+	}
+}

@@ -1,0 +1,104 @@
+using UnityEngine;
+using System.Collections.Generic;
+
+public class DecorationManager: Analytics.MonoSingleton<DecorationManager>
+{
+	static List<BuildingObjectData> finalParsedDecorationData = new List<BuildingObjectData>();
+
+
+	/// <summary>
+	/// Returns the shared static list, so each call clears and refills the list handed out by the
+	/// previous call. Callers that keep results must copy them first.
+	/// </summary>
+	public static List<BuildingObjectData> parseDecorationDictionary( List<object> obsDict)
+	{
+		Debug.LogError("inisde parse decoration dictionary==========================");
+		finalParsedDecorationData.Clear();
+		if(obsDict.Count>0)
+		{
+			List<object> myarr = obsDict;
+			for (int i = 0; i < myarr.Count; i++) 
+			{ 
+				Debug.LogError("inisde parse decoration dictionary=========================="+myarr[i].ToString());
+				
+				// Each entry needs at least four comma-separated integers (unitId, numId, x, y);
+				// fields past the fourth are ignored. Fewer fields throw IndexOutOfRangeException,
+				// and non-numeric text throws FormatException.
+				string[] obElement = myarr[i].ToString().Split(',');
+				int index=0;
+				
+				BuildingObjectData data = new BuildingObjectData(true);
+				data.unitId = int.Parse(obElement[index++]);
+				data.numId = int.Parse(obElement[index++]);
+				data.x = int.Parse(obElement[index++]);
+				data.y = int.Parse(obElement[index++]);
+
+				finalParsedDecorationData.Add(data);
+			}
+		}
+		
+		return finalParsedDecorationData;
+	}
+
+	public static List<object> serialiseDecorationsListFormat ( List<BuildingObjectData> data, int maxStringLength)
+	{
+		List<object> deco = new List<object>();
+		// A null list gives an empty result rather than an error.
+		if(data != null)
+		{
+			int end = data.Count;
+			string str = string.Empty;
+			
+			for(int i = 0; i < end; i++)
+			{				
+				// Each item becomes a single string of x, y, unitId and numId.
+				str = string.Empty+data[i].x+","+data[i].y+","+data[i].unitId+","+data[i].numId;
+				deco.Add(str);
+			}
+		}
+		return deco;
+	}
+	
+	public BuildingController AddDecorationOnMap(int id,TileCord tile, bool isOld= false)
+	{
+		string str = string.Empty;
+		if (UIConstants.isHD)
+		{
+			str = "Ipad3";
+		}
+		if(UIConstants.load2KSheets)
+		{
+			str = "_2K";
+		}
+		// The row is id - 100, so id 100 reads row 0. An id below 100 or beyond the table throws
+		// before any placement.
+		string decoInIst = Constant.CSVDecorationData[id+2-102][0][2];
+		// Ids with no case here place nothing and return null.
+		switch ((BuildingsID)id)
+ 		{
+			case BuildingsID.kDecorationStart:
+				// The object is named "Building_" plus the id, for example "Building_105".
+				BuildingController _IndiaFlag = Singleton<MapManager>.Instance.AddDecorationToCanvas(tile, "Building_IndiaFlag", "Building_"+id,(int)id);
+				return _IndiaFlag;
+			case BuildingsID.kDecoration_PeaceFlag:
+				BuildingController _PeaceFlag = Singleton<MapManager>.Instance.AddDecorationToCanvas(tile, "Building_PeaceFlag", "Building_"+id,(int)id);
+				return _PeaceFlag;
+			case BuildingsID.kDecoration_BigFireStand:
+				BuildingController _BigFireStand = Singleton<MapManager>.Instance.AddDecorationToCanvas(tile, "Building_BigFireStand", "Building_"+id,(int)id);
+				return _BigFireStand;
+			case BuildingsID.kDecoration_SmallFireStand:
+				BuildingController _SmallFireStand = Singleton<MapManager>.Instance.AddDecorationToCanvas(tile, "Building_SmallFireStand", "Building_"+id,(int)id);
+				return _SmallFireStand;
+			case BuildingsID.kDecoration_NatrajGold:
+				BuildingController _NatrajGold = Singleton<MapManager>.Instance.AddDecorationToCanvas(tile, "Building_NaarajGold", "Building_"+id,(int)id);
+				return _NatrajGold;
+			case BuildingsID.kDecoration_NatrajStone:
+				BuildingController _NatrajStone= Singleton<MapManager>.Instance.AddDecorationToCanvas(tile, "Building_NaarajStone", "Building_"+id,(int)id);
+				return _NatrajStone;
+			case BuildingsID.kDecoration_MarigoldFlower:
+				BuildingController _MarigoldFlower = Singleton<MapManager>.Instance.AddDecorationToCanvas(tile, "Building_MarigoldFlower", "Building_"+id,(int)id);
+				return _MarigoldFlower;
+		}
+		return null;
+	}
+}

@@ -1,0 +1,42 @@
+namespace libjingleCSharp.Source.XMPP
+{
+    /// <summary>
+    /// ERROR_NONE through ERROR_REGISTERATION_CONFLICT match LogginError name for name and value
+    /// for value (0–13). REGISTRATION_SUCCESSFUL (14) and REGISTRATION_UNSUCCESSFUL (15) have no
+    /// LogginError counterpart.
+    /// </summary>
+    public enum XmppError
+    {
+        ERROR_NONE,
+        ERROR_XML, 
+        ERROR_STREAM, 
+        ERROR_VERSION, 
+        ERROR_UNAUTHORIZED,
+        ERROR_TLS,
+        ERROR_AUTH, 
+        ERROR_BIND, 
+        ERROR_CONNECTION_CLOSED,
+        ERROR_DOCUMENT_CLOSED,
+        ERROR_SOCKET,
+        ERROR_NETWORK_TIMEOUT,
+        ERROR_MISSING_USERNAME,
+        ERROR_REGISTERATION_CONFLICT,
+        REGISTRATION_SUCCESSFUL,
+        REGISTRATION_UNSUCCESSFUL
+    }
+
+    /// <summary>
+    /// Names and values 0–4 line up with JabberState.
+    /// </summary>
+    public enum XmppState { STATE_NONE, STATE_START, STATE_OPENING, STATE_OPEN, STATE_CLOSED };
+    public enum XmppStanzaError
+    {
+        XSE_BAD_REQUEST, XSE_CONFLICT, XSE_FEATURE_NOT_IMPLEMENTED,
+        XSE_FORBIDDEN, XSE_GONE, XSE_INTERNAL_SERVER_ERROR,
+        XSE_ITEM_NOT_FOUND, XSE_JID_MALFORMED, XSE_NOT_ACCEPTABLE,
+        XSE_NOT_ALLOWED, XSE_PAYMENT_REQUIRED, XSE_RECIPIENT_UNAVAILABLE,
+        XSE_REDIRECT, XSE_REGISTRATION_REQUIRED, XSE_SERVER_NOT_FOUND,
+        XSE_SERVER_TIMEOUT, XSE_RESOURCE_CONSTRAINT, XSE_SERVICE_UNAVAILABLE,
+        XSE_SUBSCRIPTION_REQUIRED, XSE_UNDEFINED_CONDITION, XSE_UNEXPECTED_REQUEST
+    };
+}
