@@ -3,10 +3,6 @@ using System;
 using Melvizo.Helpers;
 using NordaVel.Utils;
 
-using Core.Commands.Gifts;
-
-using Core.Views.MessageBoxes;
-
 namespace Melvizo.Data
 {
 	/// <summary>

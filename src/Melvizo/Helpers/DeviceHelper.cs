@@ -8,8 +8,6 @@ using Melvizo.Data;
 
 using System.Net.Sockets;
 
-using Melvizo.UI;
-
 namespace Melvizo.Helpers
 {
 	/// <summary>

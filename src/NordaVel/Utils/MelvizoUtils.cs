@@ -1,0 +1,16 @@
+using UnityEngine;
+
+namespace NordaVel.Utils
+{
+    public static class MelvizoUtils
+    {
+        /// <summary>
+        /// The Android activity that the Unity player runs in.
+        /// </summary>
+        public static AndroidJavaObject GetCurrentActivityObject()
+        {
+            AndroidJavaClass unityPlayer = new AndroidJavaClass("com.unity3d.player.UnityPlayer");
+            return unityPlayer.GetStatic<AndroidJavaObject>("currentActivity");
+        }
+    }
+}

@@ -1,0 +1,29 @@
+// Stand-in for Unity's Debug: writes to the console's error stream, so the host's own output on the
+// standard stream stays readable.
+using System;
+
+namespace UnityEngine
+{
+    public static class Debug
+    {
+        public static void Log(object message)
+        {
+            Console.Error.WriteLine(message);
+        }
+
+        public static void LogWarning(object message)
+        {
+            Console.Error.WriteLine("Warning: " + message);
+        }
+
+        public static void LogError(object message)
+        {
+            Console.Error.WriteLine("Error: " + message);
+        }
+
+        public static void LogException(Exception exception)
+        {
+            Console.Error.WriteLine("Exception: " + exception);
+        }
+    }
+}

@@ -1,0 +1,20 @@
+// Stand-in for Unity's Random.
+namespace UnityEngine
+{
+    public static class Random
+    {
+        private static readonly System.Random generator = new System.Random();
+
+        /// <summary>A float between min and max, both included.</summary>
+        public static float Range(float minInclusive, float maxInclusive)
+        {
+            return minInclusive + (float)generator.NextDouble() * (maxInclusive - minInclusive);
+        }
+
+        /// <summary>An int from min up to, but not including, max.</summary>
+        public static int Range(int minInclusive, int maxExclusive)
+        {
+            return maxExclusive <= minInclusive ? minInclusive : generator.Next(minInclusive, maxExclusive);
+        }
+    }
+}

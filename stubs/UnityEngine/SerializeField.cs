@@ -1,0 +1,8 @@
+// Stand-in for Unity's SerializeField attribute.
+namespace UnityEngine
+{
+    [System.AttributeUsage(System.AttributeTargets.Field)]
+    public sealed class SerializeField : System.Attribute
+    {
+    }
+}

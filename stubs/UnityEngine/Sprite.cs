@@ -1,0 +1,15 @@
+// Stand-in for Unity's Sprite: a named region of a texture. Nothing is drawn.
+namespace UnityEngine
+{
+    public sealed class Sprite : Object
+    {
+        public Texture2D texture { get; private set; }
+
+        public Rect rect { get; private set; }
+
+        public static Sprite Create(Texture2D texture, Rect rect, Vector2 pivot)
+        {
+            return new Sprite { texture = texture, rect = rect, name = texture.name };
+        }
+    }
+}
