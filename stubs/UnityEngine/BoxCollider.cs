@@ -1,0 +1,7 @@
+// Stand-in for Unity's BoxCollider.
+namespace UnityEngine
+{
+    public sealed class BoxCollider : Collider
+    {
+    }
+}
