@@ -14,4 +14,9 @@ public static class AppPrefs
     {
         return PlayerPrefs.GetString(key, defaultValue);
     }
+
+    public static void SetInt(string key, int value)
+    {
+        PlayerPrefs.SetInt(key, value);
+    }
 }

@@ -2,6 +2,7 @@ using UnityEngine;
 using System.Collections;
 using System.Collections.Generic;
 using libjingleCSharp.Source.talk_base;
+using TalkEventArgs = libjingleCSharp.Source.talk_base.TalkEventArgs;
 using NordaVel.NetworkInterface;
 using System;
 public class MapDataLoader : MapDataLoaderBase

@@ -17,6 +17,11 @@ namespace UnityEngine
             return (int)Math.Ceiling(f);
         }
 
+        public static int FloorToInt(float f)
+        {
+            return (int)Math.Floor(f);
+        }
+
         public static float Max(float a, float b)
         {
             return a > b ? a : b;

@@ -1,0 +1,7 @@
+/// <summary>
+/// One building on the map.
+/// </summary>
+public class BuildingController : MapObjectsController
+{
+    public BaseProperty baseProperty = new BaseProperty();
+}

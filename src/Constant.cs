@@ -1,0 +1,32 @@
+using System;
+using System.Collections.Generic;
+using UnityEngine;
+
+/// <summary>
+/// The game's tables. In the building table each row starts with the unit id and the level; the rows
+/// of one building, in level order, sit at index unit id + 2.
+/// </summary>
+public static class Constant
+{
+    public static List<List<List<string>>> CSVBuildingData = LoadTable("Data/BuildingData", 2);
+
+    private static List<List<List<string>>> LoadTable(string path, int offset)
+    {
+        var table = new List<List<List<string>>>();
+        foreach (string line in Resources.Load<TextAsset>(path).text.Split('\n'))
+        {
+            if (line.Trim().Length == 0)
+            {
+                continue;
+            }
+            List<string> row = new List<string>(line.TrimEnd('\r').Split(','));
+            int index = Convert.ToInt32(row[0]) + offset;
+            while (table.Count <= index)
+            {
+                table.Add(new List<List<string>>());
+            }
+            table[index].Add(row);
+        }
+        return table;
+    }
+}

@@ -1,0 +1,5 @@
+public enum ServerCallPriority
+{
+    Low,
+    Normal
+}

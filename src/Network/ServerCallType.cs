@@ -1,0 +1,6 @@
+public enum ServerCallType
+{
+    Sync,
+    Async,
+    Extra
+}

@@ -1,0 +1,6 @@
+public class ServerResponseData
+{
+    public object responseCode;
+    public object responseData;
+    public string responseMsg;
+}

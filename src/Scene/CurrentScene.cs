@@ -1,0 +1,6 @@
+public enum CurrentScene
+{
+    VillageScene,
+    AttackScene,
+    ReplayScene
+}

@@ -1,0 +1,22 @@
+using UnityEngine;
+
+/// <summary>
+/// Present in the scene while the tutorial runs.
+/// </summary>
+public class TutorialController : MonoBehaviour
+{
+    public static TutorialController Instance;
+
+    private void Awake()
+    {
+        Instance = this;
+    }
+
+    private void OnDestroy()
+    {
+        if (Instance == this)
+        {
+            Instance = null;
+        }
+    }
+}

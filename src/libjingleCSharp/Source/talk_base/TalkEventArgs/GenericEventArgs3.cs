@@ -1,0 +1,14 @@
+using System;
+
+namespace libjingleCSharp.Source.talk_base.TalkEventArgs
+{
+    /// <summary>
+    /// Event data of a network event with 3 values.
+    /// </summary>
+    public class GenericEventArgs3<T1, T2, T3> : EventArgs
+    {
+        public T1 data1_;
+        public T2 data2_;
+        public T3 data3_;
+    }
+}

@@ -1,0 +1,15 @@
+using System;
+
+namespace libjingleCSharp.Source.talk_base.TalkEventArgs
+{
+    /// <summary>
+    /// Event data of a network event with 4 values.
+    /// </summary>
+    public class GenericEventArgs4<T1, T2, T3, T4> : EventArgs
+    {
+        public T1 data1_;
+        public T2 data2_;
+        public T3 data3_;
+        public T4 data4_;
+    }
+}
