@@ -18,6 +18,7 @@ namespace GameServer
         private readonly HttpListener listener = new HttpListener();
         private readonly string dataFolder;
         private readonly List<Dictionary<string, string>> saved = new List<Dictionary<string, string>>();
+        private readonly List<Dictionary<string, string>> received = new List<Dictionary<string, string>>();
 
         public GameServer() : this(Path.Combine(AppContext.BaseDirectory, "GameServerData"))
         {
@@ -47,6 +48,18 @@ namespace GameServer
                 lock (saved)
                 {
                     return new List<Dictionary<string, string>>(saved);
+                }
+            }
+        }
+
+        /// <summary>Every form that came, with its "path", in the order it came.</summary>
+        public List<Dictionary<string, string>> Received
+        {
+            get
+            {
+                lock (saved)
+                {
+                    return new List<Dictionary<string, string>>(received);
                 }
             }
         }
@@ -92,6 +105,11 @@ namespace GameServer
             status = 200;
             Dictionary<string, string> form = ReadForm(request);
             string path = request.Url.AbsolutePath.Trim('/');
+            form["path"] = path;
+            lock (saved)
+            {
+                received.Add(form);
+            }
             string type = string.Empty;
             if (form.TryGetValue("edata", out string edata))
             {
@@ -114,7 +132,6 @@ namespace GameServer
             {
                 return File.ReadAllText(Path.Combine(dataFolder, type + ".json"));
             }
-            form["path"] = path;
             lock (saved)
             {
                 saved.Add(form);
