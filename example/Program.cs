@@ -42,7 +42,7 @@ public static class Program
         foreach (BuildingController building in BuildingManager.Instance.buildings.SelectMany(list => list))
         {
             Console.WriteLine("  " + (BuildingsID)building.baseProperty.unitID + " #" + building.baseProperty.numberID
-                + " level " + building.baseProperty.level + " at " + building.transform.position);
+                + " level " + building.baseProperty.level + " on tile " + TileMap.instance.getGridCoordinate(building.transform.position).x + "," + TileMap.instance.getGridCoordinate(building.transform.position).y);
         }
         HUD hud = HUD.instance;
         Console.WriteLine("Daily gift call-out: " + hud.giftLabel.text + " (next gift in " + DataManager.getInstance().nextDayGiftTime / 3600 + " h)");

@@ -5,7 +5,7 @@ using UnityEngine;
 
 /// <summary>
 /// Builds the village that the server sent: one BuildingController for each building, placed on its
-/// tile (one world unit a tile). onCreateDone runs once all are built, a frame later.
+/// tile (see TileMap). onCreateDone runs once all are built, a frame later.
 /// </summary>
 public class ServerGameObjectsCreator : MonoBehaviour
 {
@@ -34,7 +34,7 @@ public class ServerGameObjectsCreator : MonoBehaviour
         int unitId = Convert.ToInt32(data["unitId"]);
         int numId = Convert.ToInt32(data["numId"]);
         GameObject building = new GameObject("Building_" + unitId + "_" + numId);
-        building.transform.position = new Vector3(Convert.ToSingle(data["x"]), Convert.ToSingle(data["y"]), 0f);
+        building.transform.position = new Vector3(Convert.ToSingle(data["x"]), 0f, Convert.ToSingle(data["y"]));
         BuildingController controller = building.AddComponent<BuildingController>();
         controller.baseProperty.unitID = unitId;
         controller.baseProperty.numberID = numId;

@@ -1,8 +1,8 @@
 using UnityEngine;
 
 /// <summary>
-/// The village grid: one world unit a tile, tile (0, 0) at the world origin. The screen shows the
-/// map from screenOrigin at pixelsPerTile.
+/// The village grid on the ground plane: tile (x, y) spans world x and z from its numbers to the next,
+/// y being the height above the ground. The screen shows the map from screenOrigin at pixelsPerTile.
 /// </summary>
 public class TileMap : MonoBehaviour
 {
@@ -26,11 +26,11 @@ public class TileMap : MonoBehaviour
 
     public Vector3 ConvertTouchToWorldPosition(Vector2 touchPosition)
     {
-        return new Vector3((touchPosition.x - screenOrigin.x) / pixelsPerTile, (touchPosition.y - screenOrigin.y) / pixelsPerTile, 0f);
+        return new Vector3((touchPosition.x - screenOrigin.x) / pixelsPerTile, 0f, (touchPosition.y - screenOrigin.y) / pixelsPerTile);
     }
 
     public TileCord getGridCoordinate(Vector3 worldPosition)
     {
-        return new TileCord(Mathf.FloorToInt(worldPosition.x), Mathf.FloorToInt(worldPosition.y));
+        return new TileCord(Mathf.FloorToInt(worldPosition.x), Mathf.FloorToInt(worldPosition.z));
     }
 }
