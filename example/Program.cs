@@ -41,8 +41,9 @@ public static class Program
         Console.WriteLine("Buildings:");
         foreach (BuildingController building in BuildingManager.Instance.buildings.SelectMany(list => list))
         {
+            TileCord tile = TileMap.instance.getGridCoordinate(building.transform.position);
             Console.WriteLine("  " + (BuildingsID)building.baseProperty.unitID + " #" + building.baseProperty.numberID
-                + " level " + building.baseProperty.level + " on tile " + TileMap.instance.getGridCoordinate(building.transform.position).x + "," + TileMap.instance.getGridCoordinate(building.transform.position).y);
+                + " level " + building.baseProperty.level + " on tile " + tile.x + "," + tile.y);
         }
         HUD hud = HUD.instance;
         Console.WriteLine("Daily gift call-out: " + hud.giftLabel.text + " (next gift in " + DataManager.getInstance().nextDayGiftTime / 3600 + " h)");
