@@ -25,6 +25,11 @@ namespace UnityEngine
             get { return new Color(1f, 1f, 1f); }
         }
 
+        public static Color gray
+        {
+            get { return new Color(0.5f, 0.5f, 0.5f, 1f); }
+        }
+
         public static Color yellow
         {
             get { return new Color(1f, 0.92156863f, 0.015686275f); }
