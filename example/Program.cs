@@ -15,6 +15,7 @@ public static class Program
         using (var server = new GameServer.GameServer())
         {
             ServerUrls.server = server.Url;
+            ServerUrls.pingAddress = "127.0.0.1";
             EngineHost.persistentDataPath = Path.Combine(Path.GetTempPath(), "village-example");
             EngineHost.sceneBuilder = VillageScene.Build;
             SceneManager.LoadScene(CurrentScene.VillageScene.ToString());

@@ -8,6 +8,9 @@ public static class ServerUrls
 {
     public static string server = "http://" + AppData.SERVER + ":" + AppData.PORT + "/";
 
+    /// <summary>The address CheckConnectivity pings: by default the game's local server.</summary>
+    public static string pingAddress = AppData.SERVER_LOCAL;
+
     public static string url_saveLoadMap
     {
         get { return server + "saveLoadMap"; }

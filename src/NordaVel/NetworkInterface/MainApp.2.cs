@@ -22,6 +22,8 @@ namespace NordaVel.NetworkInterface
         public UserInfo CurrentUser = new UserInfo();
         public List<MelvizoAchievementData> melvizoAchievementData;
         public bool userCanInitiateSaveCall;
+        /// <summary>While set, CheckConnectivity checks the connection.</summary>
+        public bool CheckConnection;
 
         public event PropertyChangedEventHandler PropertyChanged;
         public event EventHandler<libjingleCSharp.Source.talk_base.TalkEventArgs.GenericEventArgs1<string>> LoggingSuccess;

@@ -3,6 +3,8 @@ using System.Collections;
 using Analytics;
 using UnityEngine;
 using libjingleCSharp.Source.talk_base;
+using TalkEventArgs = libjingleCSharp.Source.talk_base.TalkEventArgs;
+using NordaVel.NetworkInterface;
 
 namespace NordaVel.Utils
 {
@@ -20,14 +22,14 @@ namespace NordaVel.Utils
 		
 		public CheckConnectivity()
 		{
-			_pingAddress = "203.0.113.10";
+			_pingAddress = ServerUrls.pingAddress;
 		}
 
 		void Update()
 		{
-			if(MainApplication.mApp != null)
+			if(MainApp.m_mainApp != null)
 			{
-				if(MainApplication.mApp.CheckConnection == true)
+				if(MainApp.m_mainApp.CheckConnection == true)
 				{
 					checkConnect(2, 30);
 				}

@@ -12,5 +12,13 @@ namespace NordaVel.Utils
             AndroidJavaClass unityPlayer = new AndroidJavaClass("com.unity3d.player.UnityPlayer");
             return unityPlayer.GetStatic<AndroidJavaObject>("currentActivity");
         }
+
+        /// <summary>
+        /// Whether the device has a network connection up.
+        /// </summary>
+        public static bool IsNetworkAvailable()
+        {
+            return System.Net.NetworkInformation.NetworkInterface.GetIsNetworkAvailable();
+        }
     }
 }
