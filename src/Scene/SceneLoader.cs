@@ -1,3 +1,4 @@
+using System.Collections;
 using UnityEngine;
 using UnityEngine.SceneManagement;
 
@@ -40,6 +41,23 @@ public class SceneLoader : Singleton<SceneLoader>
     {
         myCurrentScene = scene;
         UIConstants.currentScene = scene;
+        SceneManager.LoadScene(scene.ToString());
+    }
+
+    /// <summary>
+    /// Goes to the attack scene. As with Unity's LoadScene, the scene changes on the next frame, so
+    /// the screen that asked for it finishes what it is doing first.
+    /// </summary>
+    public void GoForAttack(UIButton button, bool isSinglePlayer, bool isRevenge, bool isReplay, bool isFriendly)
+    {
+        myCurrentScene = CurrentScene.AttackScene;
+        UIConstants.currentScene = CurrentScene.AttackScene;
+        StartCoroutine(LoadSceneNextFrame(CurrentScene.AttackScene));
+    }
+
+    private IEnumerator LoadSceneNextFrame(CurrentScene scene)
+    {
+        yield return null;
         SceneManager.LoadScene(scene.ToString());
     }
 }

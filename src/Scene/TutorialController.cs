@@ -19,4 +19,13 @@ public class TutorialController : MonoBehaviour
             Instance = null;
         }
     }
+
+    /// <summary>
+    /// Attaches the tutorial's attack step, taken when the player attacks a mission during the
+    /// tutorial.
+    /// </summary>
+    public void AddTutorialAttackController()
+    {
+        gameObject.AddComponent<TutorialAttackController>();
+    }
 }
