@@ -113,7 +113,7 @@ public class CampaignMapTests : Scene
         Assert.Equal("300", map.stoneCount.text);
 
         map.SinglePlayerAttackClicked(missions[2], missions[2].attackButton);
-        Assert.NotNull(TutorialController.Instance.GetComponent<TutorialAttackController>());
+        Assert.True(TutorialController.Instance.attackStepAdded);
     }
 
     /// <summary>

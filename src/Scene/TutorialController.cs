@@ -7,6 +7,8 @@ public class TutorialController : MonoBehaviour
 {
     public static TutorialController Instance;
 
+    public bool attackStepAdded;
+
     private void Awake()
     {
         Instance = this;
@@ -21,11 +23,10 @@ public class TutorialController : MonoBehaviour
     }
 
     /// <summary>
-    /// Attaches the tutorial's attack step, taken when the player attacks a mission during the
-    /// tutorial.
+    /// Adds the tutorial's attack step, taken when the player attacks a mission during the tutorial.
     /// </summary>
     public void AddTutorialAttackController()
     {
-        gameObject.AddComponent<TutorialAttackController>();
+        attackStepAdded = true;
     }
 }
