@@ -38,6 +38,8 @@ public static class Program
         Console.WriteLine("Player " + loader.getMyUserId() + ", town hall level " + MapDataLoader.getTownhallLevel());
         Console.WriteLine("Resources (wood, flour, hay): " + string.Join(", ", scene.resources));
         Console.WriteLine("Coins: " + scene.coins + ", shield: " + scene.shieldSeconds / 60 + " min");
+        UILabel[] labels = HUD.instance.resourceLabels;
+        Console.WriteLine("HUD: wood " + labels[0].text + ", flour " + labels[1].text + ", hay " + labels[2].text + ", coins " + HUD.instance.coinsLabel.text);
         Console.WriteLine("Buildings:");
         foreach (BuildingController building in BuildingManager.Instance.buildings.SelectMany(list => list))
         {

@@ -2,6 +2,7 @@ using System;
 using System.Threading;
 using NordaVel.NetworkInterface;
 using UnityEngine;
+using UnityEngine.UI;
 
 /// <summary>
 /// The host's part: builds the objects that the game's scenes hold (the scenes themselves are Unity
@@ -28,6 +29,8 @@ public static class VillageScene
         new GameObject("BuildingManager").AddComponent<BuildingManager>();
         new GameObject("CharacterManager").AddComponent<CharacterManager>();
         new GameObject("TileMap").AddComponent<TileMap>();
+        BuildResourceManager();
+        new GameObject("ParticleEffects").AddComponent<ParticleEffects>();
         new GameObject("VillageController").AddComponent<BaseController>();
         BuildHud();
         new GameObject("MapDataLoader").AddComponent<MapDataLoader>();
@@ -43,6 +46,21 @@ public static class VillageScene
         hud.attackLogAlert = Part(hudObject, "AttackLogAlert", false);
         hud.giftCallOut = Part(hudObject, "GiftCallOut", false);
         hud.giftLabel = hud.giftCallOut.AddComponent<UILabel>();
+        hud.resourceLabels = new[] { Label(hudObject, "WoodLabel"), Label(hudObject, "FlourLabel"), Label(hudObject, "HayLabel") };
+        hud.coinsLabel = Label(hudObject, "CoinsLabel");
+    }
+
+    private static void BuildResourceManager()
+    {
+        GameObject managerObject = new GameObject("ResourceManager");
+        ResourceManager manager = managerObject.AddComponent<ResourceManager>();
+        manager.resourceWood = Part(managerObject, "ResourceWood", true).AddComponent<Text>();
+        manager.resourceFlour = Part(managerObject, "ResourceFlour", true).AddComponent<Text>();
+    }
+
+    private static UILabel Label(GameObject parent, string name)
+    {
+        return Part(parent, name, true).AddComponent<UILabel>();
     }
 
     private static GameObject Part(GameObject parent, string name, bool active)

@@ -10,6 +10,12 @@ public static class Constant
 {
     public static List<List<List<string>>> CSVBuildingData = LoadTable("Data/BuildingData", 2);
 
+    // The share of a storage's or a generator's stock that an attacker can take, and the storage loot
+    // of one resource above which the loot is limited.
+    public const float LOOT_FACTOR_FOR_RESOURCE_STORAGES = 0.2f;
+    public const float LOOT_FACTOR_FOR_RESOURCE_GENERATORS = 0.5f;
+    public const int LOOT_LIMIT_FOR_STORAGES = 100000;
+
     private static List<List<List<string>>> LoadTable(string path, int offset)
     {
         var table = new List<List<List<string>>>();

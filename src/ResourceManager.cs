@@ -3,7 +3,6 @@ using System.Collections;
 using System.Collections.Generic;
 using UnityEngine;
 using UnityEngine.UI;
-using P31RestKit;
 using System.Security.Cryptography;
 
 
@@ -241,7 +240,7 @@ public class ResourceManager : Singleton<ResourceManager>
             // Particles play here only for collector deposits that fit under headquarters
             // capacity.
             if(isUpdateCallFromCollecterBuilding) {
-                ParticleEffects.instance.PlayResourceCollectionEffect(BuildingManager.Instance.GetBuildingWithId(BuildingsID.kMillitaryHeadquartor)[0], multiStorageBuildingRemainingAmount, currentTotalResources); 
+                ParticleEffects.Instance.PlayResourceCollectionEffect(BuildingManager.Instance.GetBuildingWithId(BuildingsID.kMillitaryHeadquartor)[0], multiStorageBuildingRemainingAmount, currentTotalResources); 
             }
 
                 currentTotalResources = 0;
@@ -285,7 +284,7 @@ public class ResourceManager : Singleton<ResourceManager>
         foreach (BuildingController building in referenceOfStorages)
         {
            
-            building.GetComponent<StorageBuilding>().CurrentResource[0] = 0;
+            building.GetComponent<StorageBuilding>().currentResource[0] = 0;
         }
 
         if (BuildingManager.Instance.GetBuildingWithId(BuildingsID.kMillitaryHeadquartor).Count > 0)
@@ -555,7 +554,7 @@ public class ResourceManager : Singleton<ResourceManager>
         for (int i = 0; i < 5; i += 2)
         {
            
-           BuildingsID Id = (BuildingsID)-1;
+           BuildingsID Id = (BuildingsID)(-1);
 	     Id =  (BuildingsID)((int)startValueForStorages + i);
          List<BuildingController> resourceRef =    BuildingManager.Instance.GetBuildingWithId(Id);
           if(resourceRef.Count == 0)
@@ -582,7 +581,7 @@ public class ResourceManager : Singleton<ResourceManager>
         for (int i = 0; i < 3; i += 2)
         {
            
-           BuildingsID Id = (BuildingsID)-1;
+           BuildingsID Id = (BuildingsID)(-1);
 	     Id =  (BuildingsID)((int)startValueForGenerators + i);
          List<BuildingController> resourceRef =    BuildingManager.Instance.GetBuildingWithId(Id);
           if(resourceRef.Count == 0)

@@ -4,4 +4,7 @@
 public class BuildingController : MapObjectsController
 {
     public BaseProperty baseProperty = new BaseProperty();
+    public StorageBuilding storageBuilding;
+    public MultipleStorageBuilding multiStorageBuilding;
+    public bool upgradeArrowShown;
 }

@@ -41,7 +41,47 @@ public class ServerGameObjectsCreator : MonoBehaviour
         controller.baseProperty.level = Convert.ToInt32(data["level"]);
         controller.baseProperty.serverState = data.ContainsKey("state") ? Convert.ToInt32(data["state"]) : 0;
         controller.baseProperty.serverBuildingData = data.ContainsKey("data") ? (string)data["data"] : string.Empty;
+        AddParts(controller);
         Singleton<BuildingManager>.Instance.AddBuilding(controller);
         return controller;
+    }
+
+    /// <summary>
+    /// Gives the town hall its health, its storage of the three resources with their loot effects,
+    /// the storages their storage and the generators their collector.
+    /// </summary>
+    private static void AddParts(BuildingController controller)
+    {
+        GameObject building = controller.gameObject;
+        switch ((BuildingsID)controller.baseProperty.unitID)
+        {
+            case BuildingsID.kMillitaryHeadquartor:
+                controller.damageReceiver = building.AddComponent<DamageReceiver>();
+                TownHallMultiStorage storage = building.AddComponent<TownHallMultiStorage>();
+                storage.stoneEffect = Effect(building, "StoneEffect");
+                storage.elixrEffect = Effect(building, "ElixrEffect");
+                storage.darkElixirEffect = Effect(building, "DarkElixirEffect");
+                controller.multiStorageBuilding = storage;
+                building.AddComponent<TownHall>();
+                break;
+            case BuildingsID.FlourStorage:
+            case BuildingsID.WoodStorage:
+            case BuildingsID.kDarkOilStorage:
+                controller.storageBuilding = building.AddComponent<StorageBuilding>();
+                break;
+            case BuildingsID.FlourGenerator:
+            case BuildingsID.WoodGenerator:
+            case BuildingsID.kDarkOilDrill:
+                building.AddComponent<CollectorBuilding>();
+                break;
+        }
+    }
+
+    private static GameObject Effect(GameObject building, string name)
+    {
+        GameObject effect = new GameObject(name);
+        effect.transform.SetParent(building.transform);
+        effect.SetActive(false);
+        return effect;
     }
 }

@@ -1,3 +1,5 @@
+using System.Collections;
+using System.Collections.Generic;
 using UnityEngine;
 
 /// <summary>
@@ -19,5 +21,27 @@ public class BaseController : MonoBehaviour
     public virtual void InitializeSceneData(SceneData data)
     {
         sceneData = data;
+        if (currentScene == CurrentScene.VillageScene && ResourceManager.Instance)
+        {
+            ResourceManager.Instance.setCurrentCoins(data.coins);
+            if (HUD.instance)
+            {
+                HUD.instance.updateCoins(ResourceManager.Instance.GetCurrentCoins());
+            }
+            StartCoroutine(SetResources(data.resources));
+        }
+    }
+
+    /// <summary>
+    /// Once the buildings have started (a frame after they are made), the loaded totals become the
+    /// stock of the town hall and the storages.
+    /// </summary>
+    private IEnumerator SetResources(List<int> resources)
+    {
+        yield return null;
+        for (int i = 0; i < resources.Count; i++)
+        {
+            ResourceManager.Instance.UpdateResources(resources[i], (ResourceType)(i + 1), true);
+        }
     }
 }

@@ -13,6 +13,8 @@ public class HUD : MonoBehaviour
     public GameObject attackLogAlert;
     public GameObject giftCallOut;
     public UILabel giftLabel;
+    public UILabel[] resourceLabels = new UILabel[3];
+    public UILabel coinsLabel;
 
     private void Awake()
     {
@@ -52,5 +54,18 @@ public class HUD : MonoBehaviour
     {
         giftLabel.text = gift.amount.ToString();
         giftCallOut.SetActive(true);
+    }
+
+    /// <summary>
+    /// Shows the player's total of a resource (labels: wood, flour, hay).
+    /// </summary>
+    public void UpdateResourceLabels(int amount, ResourceType type)
+    {
+        resourceLabels[(int)type - 1].text = amount.ToString();
+    }
+
+    public void updateCoins(int coins)
+    {
+        coinsLabel.text = coins.ToString();
     }
 }

@@ -20,6 +20,14 @@ public class PopUpDetails : MonoBehaviour
         }
     }
 
+    /// <summary>
+    /// A pop-up whose OK button runs the action.
+    /// </summary>
+    public static void CreateOkPop(string title, string message, Action onOk)
+    {
+        Create(title, message).onOk = onOk;
+    }
+
     private static PopUpDetails Create(string title, string message)
     {
         GameObject popUpObject = new GameObject("PopUpDetails");

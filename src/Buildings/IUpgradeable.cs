@@ -1,0 +1,6 @@
+/// <summary>
+/// A building whose level can be raised.
+/// </summary>
+public interface IUpgradeable
+{
+}
