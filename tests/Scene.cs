@@ -28,6 +28,7 @@ public abstract class Scene : IDisposable
         SceneManager.LoadScene("Empty");
         PlayerPrefs.DeleteAll();
         UIConstants.currentScene = CurrentScene.VillageScene;
+        AttackDataManager.getInstance().singlePlayerChapterData = null;
     }
 
     public virtual void Dispose()
