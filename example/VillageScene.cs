@@ -31,7 +31,9 @@ public static class VillageScene
         new GameObject("TileMap").AddComponent<TileMap>();
         BuildResourceManager();
         new GameObject("ParticleEffects").AddComponent<ParticleEffects>();
-        new GameObject("VillageController").AddComponent<BaseController>();
+        new GameObject("VillageController").AddComponent<VillageController>();
+        new GameObject("MapManager").AddComponent<MapManager>();
+        new GameObject("MapDataSaver").AddComponent<MapDataSaver>();
         BuildHud();
         new GameObject("MapDataLoader").AddComponent<MapDataLoader>();
     }

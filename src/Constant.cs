@@ -10,6 +10,9 @@ public static class Constant
 {
     public static List<List<List<string>>> CSVBuildingData = LoadTable("Data/BuildingData", 2);
 
+    // The decoration table, laid out as the building table: a decoration's rows sit at its id - 100.
+    public static List<List<List<string>>> CSVDecorationData = LoadTable("Data/DecorationData", -100);
+
     // The share of a storage's or a generator's stock that an attacker can take, and the storage loot
     // of one resource above which the loot is limited.
     public const float LOOT_FACTOR_FOR_RESOURCE_STORAGES = 0.2f;

@@ -19,9 +19,18 @@ public class BuildingManager : Singleton<BuildingManager>
         }
     }
 
+    /// <summary>
+    /// Lists the building; in the village it is also recorded on its tile, where a tap finds it.
+    /// </summary>
     public void AddBuilding(BuildingController building)
     {
         buildings[building.baseProperty.unitID].Add(building);
+        VillageController village = BaseController.instance as VillageController;
+        if (village)
+        {
+            TileCord tile = TileMap.instance.getGridCoordinate(building.transform.position);
+            village.buildingsOnTiles[tile.x, tile.y] = building;
+        }
     }
 
     public List<BuildingController> GetBuildingWithId(BuildingsID id)

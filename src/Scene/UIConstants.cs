@@ -5,4 +5,6 @@ public static class UIConstants
     public static CurrentScene currentScene = CurrentScene.VillageScene;
     public static List<ReportData> _attackData = new List<ReportData>();
     public static List<ReportData> _defenseData = new List<ReportData>();
+    public static bool isHD;
+    public static bool load2KSheets;
 }
