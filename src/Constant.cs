@@ -16,6 +16,14 @@ public static class Constant
     public const float LOOT_FACTOR_FOR_RESOURCE_GENERATORS = 0.5f;
     public const int LOOT_LIMIT_FOR_STORAGES = 100000;
 
+    /// <summary>
+    /// The sprites of a sprite sheet (the images in Art/Sheet&lt;id&gt;, in name order).
+    /// </summary>
+    public static Sprite[] GetSpriteSheet(int sheetId)
+    {
+        return Resources.LoadAll<Sprite>("Art/Sheet" + sheetId);
+    }
+
     private static List<List<List<string>>> LoadTable(string path, int offset)
     {
         var table = new List<List<List<string>>>();

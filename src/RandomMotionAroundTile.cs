@@ -1,4 +1,3 @@
-using I2.Loc;
 using System.Collections;
 using UnityEngine;
 
@@ -58,7 +57,7 @@ public class RandomMotionAroundTile : MonoBehaviour
                 targetPoint.position = buildingController.getCenterPoint() + new Vector3(Random.Range(-1f, 3f), 1, Random.Range(-1.0f, 3.0f));
                 target = TileMap.instance.getGridCoordinate(targetPoint.position);
             }
-            projectileStraight.myDir = trap.SetSubdefenceDirection(origin, target);
+            projectileStraight.myDir = projectileStraight.SetSubdefenceDirection(origin, target);
             float time = projectileStraight.FireProjectile(trap.subdefences.transform.GetChild(0), targetPoint, true, false);
             // Waits out the flight time plus a 2 to 5 second pause before picking the next point.
             yield return new WaitForSeconds(time + Random.Range(2f, 5f));

@@ -27,7 +27,7 @@ public class VillageLoadTests : Scene
         Assert.Equal(new[] { 1500, 1100, 300 }, scene.resources);
         Assert.Equal(250, scene.coins);
         Assert.InRange(scene.shieldSeconds, 3590, 3600);
-        Assert.Equal(7, BuildingManager.Instance.buildings.Sum(list => list.Count));
+        Assert.Equal(8, BuildingManager.Instance.buildings.Sum(list => list.Count));
         Assert.Equal("1500,1100,300", BuildingManager.Instance.buildings[0][0].baseProperty.serverBuildingData);
         Assert.False(HUD.instance.loadingScreen.activeSelf);
         Assert.True(MainApp.m_mainApp.userCanInitiateSaveCall);

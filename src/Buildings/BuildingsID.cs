@@ -12,6 +12,7 @@ public enum BuildingsID
     kDarkOilDrill = 5,
     kBandHQ = 6,
     kDarkOilStorage = 7,
+    kAirMine = 27,
     kDecorationStart = 100,
     kDecoration_PeaceFlag = 101,
     kDecoration_BigFireStand = 102,

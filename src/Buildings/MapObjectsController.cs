@@ -6,4 +6,12 @@ using UnityEngine;
 public class MapObjectsController : MonoBehaviour
 {
     public DamageReceiver damageReceiver;
+
+    /// <summary>
+    /// The tile it stands on.
+    /// </summary>
+    public TileCord getCenterTile()
+    {
+        return TileMap.instance.getGridCoordinate(transform.position);
+    }
 }

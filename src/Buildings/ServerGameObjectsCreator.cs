@@ -74,7 +74,43 @@ public class ServerGameObjectsCreator : MonoBehaviour
             case BuildingsID.kDarkOilDrill:
                 building.AddComponent<CollectorBuilding>();
                 break;
+            case BuildingsID.kAirMine:
+                AddTrapParts(controller);
+                break;
         }
+    }
+
+    /// <summary>
+    /// The air mine: its sprite objects (the main object with its creature's target point and its
+    /// sprite, and the base), health, shooter, attack with the air mine's damage, then the trap,
+    /// whose Awake finds those, and the creature's flight, whose Awake finds the trap. It stands on
+    /// the map, visible unless an attack is on.
+    /// </summary>
+    private static void AddTrapParts(BuildingController controller)
+    {
+        GameObject building = controller.gameObject;
+        controller.isRegistered = true;
+        controller.isTrapVisible = Singleton<AttackManager>.Instance == null;
+        controller.mainBuildingObject = Part(building, "MainBuilding");
+        Part(controller.mainBuildingObject, "TargetPoint");
+        controller.baseProperty.buildingSprite = Part(controller.mainBuildingObject, "BuildingSprite");
+        controller.mainBuildingRenderer = controller.baseProperty.buildingSprite.AddComponent<SpriteRenderer>();
+        controller.baseSpriteRenderer = Part(building, "BaseSprite").AddComponent<SpriteRenderer>();
+        controller.baseProperty.sheetId = 1;
+        controller.damageReceiver = building.AddComponent<DamageReceiver>();
+        building.AddComponent<ProjectileShooter>();
+        RangedAttacker attacker = building.AddComponent<RangedAttacker>();
+        attacker.attackerDamage = building.AddComponent<AirMineDamage>();
+        attacker.attackerDamage.myAttacker = attacker;
+        building.AddComponent<AirMine>();
+        building.AddComponent<RandomMotionAroundTile>();
+    }
+
+    private static GameObject Part(GameObject parent, string name)
+    {
+        GameObject part = new GameObject(name);
+        part.transform.SetParent(parent.transform, false);
+        return part;
     }
 
     private static GameObject Effect(GameObject building, string name)

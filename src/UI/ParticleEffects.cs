@@ -22,6 +22,16 @@ public class ParticleEffects : Singleton<ParticleEffects>
     }
 
     /// <summary>
+    /// The building is ready again (a rearmed trap).
+    /// </summary>
+    public void PlayBuildingReadyEffect(BuildingController building)
+    {
+        GameObject effect = new GameObject("BuildingReadyEffect");
+        effect.transform.SetParent(building.transform);
+        StartCoroutine(Play(effect, true));
+    }
+
+    /// <summary>
     /// The town hall's effect for the resource that the attacker takes from it.
     /// </summary>
     public void PlayLootEffectForTownHall(BuildingController building, ResourceType type, int amount, TownHallMultiStorage townHall)

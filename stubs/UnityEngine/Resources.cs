@@ -1,7 +1,8 @@
 // Stand-in for Unity's Resources: loads from the game's Resources folder beside the program. A data
 // file (.txt, .csv, .json, .bytes) loads as a TextAsset, a prefab (.prefab, a small JSON file naming
 // the object, its components with field values, and its children) as a GameObject asset, and art
-// (images, fonts) as a blank placeholder named after its file. Unity's own prefab format is not
+// (images, fonts) as a blank placeholder named after its file. In a prefab, a component field whose
+// value is "#TypeName" refers to that component of the same object. Unity's own prefab format is not
 // rebuilt.
 using System;
 using System.Collections.Generic;
@@ -42,6 +43,27 @@ namespace UnityEngine
                 }
             }
             return asset;
+        }
+
+        /// <summary>Loads every asset of the type in the folder at path, in file name order.</summary>
+        public static T[] LoadAll<T>(string path) where T : Object
+        {
+            var found = new List<T>();
+            string directory = Path.Combine(folder, path);
+            if (Directory.Exists(directory))
+            {
+                string[] files = Directory.GetFiles(directory);
+                Array.Sort(files, StringComparer.Ordinal);
+                foreach (string file in files)
+                {
+                    T asset = Load<T>(Path.Combine(path, Path.GetFileNameWithoutExtension(file)));
+                    if (asset != null)
+                    {
+                        found.Add(asset);
+                    }
+                }
+            }
+            return found.ToArray();
         }
 
         public static AsyncOperation UnloadUnusedAssets()
@@ -119,7 +141,7 @@ namespace UnityEngine
                     {
                         foreach (JsonProperty field in fields.EnumerateObject())
                         {
-                            SetField(component, field.Name, field.Value);
+                            SetField(go, component, field.Name, field.Value);
                         }
                     }
                 }
@@ -134,13 +156,14 @@ namespace UnityEngine
             return go;
         }
 
-        private static void SetField(Component component, string name, JsonElement value)
+        private static void SetField(GameObject go, Component component, string name, JsonElement value)
         {
             const BindingFlags flags = BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic;
             FieldInfo field = component.GetType().GetField(name, flags);
             PropertyInfo property = field == null ? component.GetType().GetProperty(name, flags) : null;
             Type type = field != null ? field.FieldType : property.PropertyType;
-            object converted = Convert(value, type);
+            string text = value.ValueKind == JsonValueKind.String ? value.GetString() : string.Empty;
+            object converted = typeof(Component).IsAssignableFrom(type) && text.StartsWith("#") ? go.GetComponent<Component>(FindType(text.Substring(1))) : Convert(value, type);
             if (field != null)
             {
                 field.SetValue(component, converted);

@@ -4,7 +4,7 @@ using UnityEngine;
 /// A trap that spawns its own unit, loading per-level stats, sprite and range from the building
 /// table and hiding or showing itself.
 /// </summary>
-public class TrapBuilding1 : DefenceBuilding,IUpgradeable
+public class TrapBuilding : DefenceBuilding,IUpgradeable
 {
 	public int rearmCost;
 	public bool isArmed;
