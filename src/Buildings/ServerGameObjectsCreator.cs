@@ -115,8 +115,7 @@ public class ServerGameObjectsCreator : MonoBehaviour
 
     private static GameObject Effect(GameObject building, string name)
     {
-        GameObject effect = new GameObject(name);
-        effect.transform.SetParent(building.transform);
+        GameObject effect = Part(building, name);
         effect.SetActive(false);
         return effect;
     }

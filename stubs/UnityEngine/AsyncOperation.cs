@@ -1,11 +1,7 @@
-// Stand-in for Unity's AsyncOperation: done at once here.
+// Stand-in for Unity's AsyncOperation: nothing is loaded asynchronously here.
 namespace UnityEngine
 {
     public class AsyncOperation : YieldInstruction
     {
-        public bool isDone
-        {
-            get { return true; }
-        }
     }
 }

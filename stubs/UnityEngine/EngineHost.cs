@@ -24,7 +24,6 @@ namespace UnityEngine
         {
             Time.deltaTime = deltaTime;
             Time.exactTime += deltaTime;
-            Time.frameCount++;
             List<MonoBehaviour> scripts = ActiveScripts();
             foreach (MonoBehaviour script in scripts)
             {

@@ -12,10 +12,6 @@ namespace UnityEngine
         internal bool persistent;
         private bool active = true;
 
-        public GameObject() : this("New Game Object")
-        {
-        }
-
         public GameObject(string name) : this(name, false)
         {
         }

@@ -12,11 +12,6 @@ namespace UnityEngine
             return values.TryGetValue(key, out object v) && v is string s ? s : defaultValue;
         }
 
-        public static string GetString(string key)
-        {
-            return GetString(key, string.Empty);
-        }
-
         public static void SetString(string key, string value)
         {
             values[key] = value;
@@ -35,11 +30,6 @@ namespace UnityEngine
         public static void SetInt(string key, int value)
         {
             values[key] = value;
-        }
-
-        public static bool HasKey(string key)
-        {
-            return values.ContainsKey(key);
         }
 
         public static void DeleteAll()

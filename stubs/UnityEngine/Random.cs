@@ -10,11 +10,5 @@ namespace UnityEngine
         {
             return minInclusive + (float)generator.NextDouble() * (maxInclusive - minInclusive);
         }
-
-        /// <summary>An int from min up to, but not including, max.</summary>
-        public static int Range(int minInclusive, int maxExclusive)
-        {
-            return maxExclusive <= minInclusive ? minInclusive : generator.Next(minInclusive, maxExclusive);
-        }
     }
 }

@@ -19,7 +19,7 @@ namespace UnityEngine
         private static readonly string[] imageExtensions = { ".png", ".jpg" };
         private static readonly Dictionary<string, Object> loaded = new Dictionary<string, Object>();
 
-        public static string folder = Path.Combine(AppContext.BaseDirectory, "Resources");
+        private static readonly string folder = Path.Combine(AppContext.BaseDirectory, "Resources");
 
         public static Object Load(string path)
         {
@@ -128,10 +128,6 @@ namespace UnityEngine
         {
             var go = new GameObject(json.GetProperty("name").GetString(), true);
             go.transform.SetParent(parent, false);
-            if (json.TryGetProperty("active", out JsonElement active))
-            {
-                go.SetActive(active.GetBoolean());
-            }
             if (json.TryGetProperty("components", out JsonElement components))
             {
                 foreach (JsonElement c in components.EnumerateArray())
@@ -179,23 +175,6 @@ namespace UnityEngine
             if (typeof(Object).IsAssignableFrom(type))
             {
                 return Load(value.GetString(), type);
-            }
-            if (type.IsEnum)
-            {
-                return Enum.Parse(type, value.GetString());
-            }
-            if (type == typeof(Vector3))
-            {
-                return new Vector3(value[0].GetSingle(), value[1].GetSingle(), value[2].GetSingle());
-            }
-            if (type.IsArray)
-            {
-                Array array = Array.CreateInstance(type.GetElementType(), value.GetArrayLength());
-                for (int i = 0; i < array.Length; i++)
-                {
-                    array.SetValue(Convert(value[i], type.GetElementType()), i);
-                }
-                return array;
             }
             return value.Deserialize(type);
         }

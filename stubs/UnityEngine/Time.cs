@@ -11,7 +11,5 @@ namespace UnityEngine
         }
 
         public static float deltaTime { get; internal set; }
-
-        public static int frameCount { get; internal set; }
     }
 }

@@ -12,11 +12,6 @@ namespace UnityEngine
             this.y = y;
         }
 
-        public static implicit operator Vector2(Vector3 v)
-        {
-            return new Vector2(v.x, v.y);
-        }
-
         public override string ToString()
         {
             return "(" + x.ToString("F1") + ", " + y.ToString("F1") + ")";

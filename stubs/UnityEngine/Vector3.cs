@@ -14,10 +14,6 @@ namespace UnityEngine
             this.z = z;
         }
 
-        public Vector3(float x, float y) : this(x, y, 0f)
-        {
-        }
-
         public static Vector3 zero
         {
             get { return new Vector3(0f, 0f, 0f); }
@@ -67,11 +63,6 @@ namespace UnityEngine
         public static bool operator !=(Vector3 a, Vector3 b)
         {
             return !(a == b);
-        }
-
-        public static implicit operator Vector3(Vector2 v)
-        {
-            return new Vector3(v.x, v.y, 0f);
         }
 
         public override bool Equals(object other)

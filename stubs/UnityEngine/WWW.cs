@@ -16,20 +16,16 @@ namespace UnityEngine
 
         public WWW(string url)
         {
-            this.url = url;
             download = Fetch(new HttpRequestMessage(HttpMethod.Get, url));
         }
 
         public WWW(string url, WWWForm form)
         {
-            this.url = url;
             var request = new HttpRequestMessage(HttpMethod.Post, url);
             request.Content = new ByteArrayContent(form.data);
             request.Content.Headers.TryAddWithoutValidation("Content-Type", "application/x-www-form-urlencoded");
             download = Fetch(request);
         }
-
-        public string url { get; }
 
         public bool isDone
         {
