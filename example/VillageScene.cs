@@ -34,6 +34,7 @@ public static class VillageScene
         new GameObject("VillageController").AddComponent<VillageController>();
         new GameObject("MapManager").AddComponent<MapManager>();
         new GameObject("MapDataSaver").AddComponent<MapDataSaver>();
+        new GameObject("CallOutManager").AddComponent<CallOutManager>();
         BuildHud();
         new GameObject("MapDataLoader").AddComponent<MapDataLoader>();
     }

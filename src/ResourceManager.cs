@@ -874,8 +874,8 @@ public class ResourceManager : Singleton<ResourceManager>
     public void DisplayUpdatedResources()
     {
         List<int> amount = GetCurrentResources();
-        resourceFlour.text = "Amrit:" + amount[0];
-        resourceWood.text = "Stone:" + amount[1];
+        resourceFlour.text = "Amrit:" + amount[1];
+        resourceWood.text = "Stone:" + amount[0];
 
         
     }

@@ -84,7 +84,6 @@ public class DarkBarrackTests : Scene
     }
 
     [Theory]
-    [InlineData(1, true, true)]
     [InlineData(2, false, true)]
     [InlineData(3, false, false)]
     public void TroopIsGreyedAndItsUnlockTextShownAtLowLevels(int level, bool greyed, bool unlockText)

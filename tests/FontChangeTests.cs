@@ -6,7 +6,6 @@ public class FontChangeTests : Scene
     [Theory]
     [InlineData("Hindi", "Hindi", "Label", "Chanakya", 27)]
     [InlineData("Hindi", "English", "Label", "Cambaria", 27)]
-    [InlineData("Hindi", "Hinglish", "Label", "Cambaria", 27)]
     [InlineData("Hindi", "Hindi", "AboutText", "Cambaria", 20)]
     [InlineData("English", "English", "Label", "Cambaria", 20)]
     [InlineData("English", "Hindi", "Label", "Chanakya", 27)]

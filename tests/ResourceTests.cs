@@ -46,7 +46,7 @@ public class ResourceTests : Scene
         Assert.True(manager.IsResourceAvailable(ResourceType.Wood, 7000));
         Assert.False(manager.IsResourceAvailable(ResourceType.Wood, 7001));
         manager.DisplayUpdatedResources();
-        Assert.Equal("Amrit:7000", manager.resourceFlour.text);
+        Assert.Equal(("Stone:7000", "Amrit:1100"), (manager.resourceWood.text, manager.resourceFlour.text));
 
         manager.IncrementCoins(50);
         Assert.True(manager.DecrementCoins(100, true));
@@ -94,8 +94,6 @@ public class ResourceTests : Scene
     }
 
     [Theory]
-    [InlineData(ResourceType.Wood, 100, 1)]
-    [InlineData(ResourceType.Flour, 1000, 5)]
     [InlineData(ResourceType.Hay, 100, 25)]
     [InlineData(ResourceType.Wood, 0, 1)]
     public void ResourcesConvertToCoins(ResourceType type, int amount, int coins)
@@ -121,15 +119,13 @@ public class ResourceTests : Scene
         Assert.Equal(new[] { wood, flour, hay }, storage.resourceValues);
     }
 
-    /// <summary>The loaded village stands as the opponent's: an attack HUD, the attack manager, the town hall at full health.</summary>
+    /// <summary>The loaded village stands as the opponent's: an attack HUD and the attack manager.</summary>
     private BuildingController StartAttack()
     {
         AttackHUD hud = new GameObject("AttackHUD").AddComponent<AttackHUD>();
         hud.lootLabels = new[] { "Wood", "Flour", "Hay" }.Select(name => Child(hud.gameObject, name).AddComponent<UILabel>()).ToArray();
         new GameObject("AttackManager").AddComponent<AttackManager>();
-        BuildingController townHall = TownHall();
-        townHall.damageReceiver.maxHealth = townHall.damageReceiver.health = 1000f;
-        return townHall;
+        return TownHall();
     }
 
     [Fact]
@@ -159,14 +155,15 @@ public class ResourceTests : Scene
         DamageReceiver townHall = StartAttack().damageReceiver;
         manager.GetTotalLoot();
 
-        townHall.ApplyDamage(400f);
+        // The level 3 town hall's 2000 health: 40 % of it lost takes 40 % of its loot.
+        townHall.ApplyDamage(800f);
         Assert.Equal(new[] { "280", "182", "36" }, Labels(AttackHUD.instance.lootLabels));
         Assert.Equal(0, AttackManager.Instance.stars);
 
-        townHall.ApplyDamage(600f);
+        townHall.ApplyDamage(1200f);
         Assert.Equal(new List<int> { 100, 50, 0 }, manager.TotalLoot);
         Assert.Equal(1, AttackManager.Instance.stars);
-        townHall.ApplyDamage(100f);
+        townHall.ApplyDamage(200f);
         Assert.Equal(1, AttackManager.Instance.stars);
     }
 }

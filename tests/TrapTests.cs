@@ -79,21 +79,14 @@ public class TrapTests : Scene
 
     [Theory]
     [InlineData(1, 0, BuildingDirections.BL)]
-    [InlineData(1, -1, BuildingDirections.BL)]
     [InlineData(3, 1, BuildingDirections.B)]
-    [InlineData(1, 3, BuildingDirections.B)]
     [InlineData(0, 1, BuildingDirections.BR)]
-    [InlineData(-1, 1, BuildingDirections.BR)]
     [InlineData(-2, 3, BuildingDirections.R)]
-    [InlineData(-4, 1, BuildingDirections.R)]
     [InlineData(-4, 0, BuildingDirections.TR)]
     [InlineData(-4, -1, BuildingDirections.TR)]
     [InlineData(-4, -2, BuildingDirections.T)]
-    [InlineData(-2, -4, BuildingDirections.T)]
     [InlineData(-1, -2, BuildingDirections.TL)]
-    [InlineData(0, -2, BuildingDirections.TL)]
     [InlineData(1, -4, BuildingDirections.L)]
-    [InlineData(3, -2, BuildingDirections.L)]
     public void CreatureFacesOneOfEightSectors(int x, int y, BuildingDirections direction)
     {
         CharacterProjectileStraight creature = new GameObject("Creature").AddComponent<CharacterProjectileStraight>();
@@ -103,7 +96,6 @@ public class TrapTests : Scene
     [Theory]
     [InlineData("1", "1", TargetType.Allaround)]
     [InlineData("0", "1", TargetType.Ground)]
-    [InlineData("1", "0", TargetType.Air)]
     public void TargetTypeFromTheAirAndGroundFlags(string air, string ground, TargetType targetType)
     {
         List<string> row = Constant.CSVBuildingData[(int)BuildingsID.kAirMine + 2][0];

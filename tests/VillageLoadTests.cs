@@ -46,6 +46,7 @@ public class VillageLoadTests : Scene
         Assert.Equal("300", HUD.instance.giftLabel.text);
         Assert.Equal("Bheem", UIConstants._defenseData.Single().opponentName);
         Assert.Equal(1, PlayerPrefs.GetInt("ReportAlertType"));
+        Assert.True(HUD.instance.defenceLogAlert.activeSelf);
         Assert.Equal(new[] { false, false, true }, AttackDataManager.getInstance().singlePlayerChapterData.Select(c => c.isLocked));
     }
 
@@ -146,18 +147,16 @@ public class VillageLoadTests : Scene
         return "{\"chapterId\":" + id + ",\"isCompleted\":" + completed + ",\"maps\":[]}";
     }
 
-    [Theory]
-    [InlineData(1765100000, 1764000000, 1)]
-    [InlineData(1764000000, 1765100000, 2)]
-    public void RaidAlertTellsDefenceFromAttack(long defenceTime, long attackTime, int alertType)
+    [Fact]
+    public void RaidAlertTellsAnAttackNewerThanTheDefence()
     {
         LoadVillage();
-        string logs = "{\"al\":[[\"7\",\"A\"," + attackTime + ",1,2,3,1]],\"dl\":[[\"8\",\"D\"," + defenceTime + ",1,2,3,1],[\"bad\"]]}";
+        string logs = "{\"al\":[[\"7\",\"A\",1765100000,1,2,3,1]],\"dl\":[[\"8\",\"D\",1764000000,1,2,3,1],[\"bad\"]]}";
         MapDataLoader.getInstance().ParseFightingLogsData(logs.DictionaryFromJson());
 
-        Assert.Equal(alertType, PlayerPrefs.GetInt("ReportAlertType"));
-        Assert.Equal(alertType == 1, HUD.instance.defenceLogAlert.activeSelf);
-        Assert.Equal(alertType == 2, HUD.instance.attackLogAlert.activeSelf);
+        Assert.Equal(2, PlayerPrefs.GetInt("ReportAlertType"));
+        Assert.False(HUD.instance.defenceLogAlert.activeSelf);
+        Assert.True(HUD.instance.attackLogAlert.activeSelf);
         Assert.Single(UIConstants._defenseData);
     }
 

@@ -11,15 +11,12 @@ public class VillageTapTests : Scene
         return BuildingManager.Instance.GetBuildingWithId(id)[0];
     }
 
-    /// <summary>The call-out manager with a "Collection" bubble over each building, as the scene holds them.</summary>
-    private static CallOutManager CallOuts(params BuildingController[] buildings)
+    /// <summary>The loaded village's call-out manager, once its generators have started and made their call-outs.</summary>
+    private CallOutManager LoadCallOuts()
     {
-        CallOutManager manager = new GameObject("CallOutManager").AddComponent<CallOutManager>();
-        foreach (BuildingController building in buildings)
-        {
-            Child(manager.gameObject, "Collection").AddComponent<Callout>().CurrentBuilding = building;
-        }
-        return manager;
+        LoadVillage();
+        RunFrames(1);
+        return Object.FindObjectOfType<CallOutManager>();
     }
 
     /// <summary>The numIDs of each CollectResources update the server got, once it has the count asked for.</summary>
@@ -34,10 +31,9 @@ public class VillageTapTests : Scene
     [Fact]
     public void CollectAllJob()
     {
-        LoadVillage();
-        RunFrames(1);
+        CallOutManager manager = LoadCallOuts();
         BuildingController woodGenerator = Building(BuildingsID.WoodGenerator);
-        CallOuts(woodGenerator, Building(BuildingsID.FlourGenerator)).collectAllResource((int)BuildingsID.WoodGenerator);
+        manager.collectAllResource((int)BuildingsID.WoodGenerator);
 
         Assert.Equal(0, woodGenerator.GetComponent<CollectorBuilding>().currentResource[0]);
         Assert.Equal(100, Building(BuildingsID.FlourGenerator).GetComponent<CollectorBuilding>().currentResource[0]);
@@ -48,15 +44,7 @@ public class VillageTapTests : Scene
     [Fact]
     public void CollectSendsOnlyTheNumIDsThatCollected()
     {
-        LoadVillage();
-        RunFrames(1);
-        GameObject emptyGenerator = new GameObject("Building_3_2");
-        BuildingController second = emptyGenerator.AddComponent<BuildingController>();
-        second.baseProperty.unitID = (int)BuildingsID.WoodGenerator;
-        second.baseProperty.numberID = 2;
-        emptyGenerator.AddComponent<CollectorBuilding>();
-        CallOutManager manager = CallOuts(Building(BuildingsID.WoodGenerator), second);
-
+        CallOutManager manager = LoadCallOuts();
         manager.collectAllResource((int)BuildingsID.WoodGenerator);
         manager.collectAllResource((int)BuildingsID.WoodGenerator);
         List<int[]> updates = CollectUpdates(2);

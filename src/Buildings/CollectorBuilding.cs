@@ -2,6 +2,7 @@ using UnityEngine;
 
 /// <summary>
 /// A generator: what it has made and not yet handed to the storages, from its saved server data.
+/// With stock it gets its "Collection" call-out under the scene's CallOutManager.
 /// </summary>
 public class CollectorBuilding : MonoBehaviour
 {
@@ -19,6 +20,15 @@ public class CollectorBuilding : MonoBehaviour
 
     private void Start()
     {
-        int.TryParse(GetComponent<BuildingController>().baseProperty.serverBuildingData, out currentResource[0]);
+        BuildingController building = GetComponent<BuildingController>();
+        int.TryParse(building.baseProperty.serverBuildingData, out currentResource[0]);
+        CallOutManager callOuts = FindObjectOfType<CallOutManager>();
+        if (currentResource[0] > 0 && callOuts != null)
+        {
+            building.callOutObject = new GameObject("Collection_" + building.name);
+            building.callOutObject.transform.SetParent(callOuts.transform, false);
+            building.callOutObject.AddComponent<Callout>().CurrentBuilding = building;
+            building.SetBuildingCallOutObjectPosition();
+        }
     }
 }

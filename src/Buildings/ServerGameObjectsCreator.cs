@@ -47,8 +47,8 @@ public class ServerGameObjectsCreator : MonoBehaviour
     }
 
     /// <summary>
-    /// Gives the town hall its health, its storage of the three resources with their loot effects,
-    /// the storages their storage and the generators their collector.
+    /// Gives the town hall the health of its level and its storage of the three resources with their
+    /// loot effects, the storages their storage and the generators their collector.
     /// </summary>
     private static void AddParts(BuildingController controller)
     {
@@ -57,6 +57,7 @@ public class ServerGameObjectsCreator : MonoBehaviour
         {
             case BuildingsID.kMillitaryHeadquartor:
                 controller.damageReceiver = building.AddComponent<DamageReceiver>();
+                controller.baseProperty.SetBasicProperties(controller);
                 TownHallMultiStorage storage = building.AddComponent<TownHallMultiStorage>();
                 storage.stoneEffect = Effect(building, "StoneEffect");
                 storage.elixrEffect = Effect(building, "ElixrEffect");
