@@ -215,7 +215,7 @@ public class ResourceManager : Singleton<ResourceManager>
             SetTotalresourceToZero(storageReferance, type);
             currentTotalResources += amount;
 
-            int storagesLeft = storageReferance.Count;
+            int storagesLeft = storageReferance.FindAll(controller => controller.baseProperty.level > 0).Count;
 
             // ResourceType values map to 1-based slots here: type N uses capacity slot N-1.
             if (Math.Abs(currentTotalResources) >= TownHall.Instance.townHallMultiStorage.maxResourceCapacity[(int)type - 1])

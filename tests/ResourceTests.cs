@@ -71,6 +71,15 @@ public class ResourceTests : Scene
     }
 
     [Fact]
+    public void ALevelZeroStorageLeavesItsShareToTheOtherStorages()
+    {
+        ResourceManager manager = LoadStockedVillage();
+        BuildingManager.Instance.GetBuildingWithId(BuildingsID.WoodStorage).First(b => b.baseProperty.level == 1).baseProperty.level = 0;
+        Assert.Equal(0, manager.UpdateResources(6000, ResourceType.Wood));
+        Assert.Equal(new[] { 5000, 0, 2500 }, WoodStock());
+    }
+
+    [Fact]
     public void FullStoragesRefuseADeposit()
     {
         ResourceManager manager = LoadStockedVillage();
