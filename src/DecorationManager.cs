@@ -51,8 +51,8 @@ public class DecorationManager: Analytics.MonoSingleton<DecorationManager>
 			
 			for(int i = 0; i < end; i++)
 			{				
-				// Each item becomes a single string of x, y, unitId and numId.
-				str = string.Empty+data[i].x+","+data[i].y+","+data[i].unitId+","+data[i].numId;
+				// Each item becomes a single string of unitId, numId, x and y, the order the parser reads.
+				str = string.Empty+data[i].unitId+","+data[i].numId+","+data[i].x+","+data[i].y;
 				deco.Add(str);
 			}
 		}

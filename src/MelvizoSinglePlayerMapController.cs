@@ -224,7 +224,7 @@ public class MelvizoSinglePlayerMapController : MonoBehaviour {
         // Dragging stays off until the spring below finishes.
         scrollView.enabled = false;
         // If no bound correction was needed, the panel jumps to y 0 and springs back to the
-        // computed position. Only this path re-enables scrolling and sets isLoaded.
+        // computed position. Either spring re-enables scrolling and sets isLoaded when it arrives.
         if (!scrollView.RestrictWithinBounds(false))
             {
             Vector3 temp = scrollView.transform.localPosition;
@@ -235,6 +235,13 @@ public class MelvizoSinglePlayerMapController : MonoBehaviour {
                 });
             sp.strength = 8f;
             }       
+        else
+            {
+            scrollView.GetComponent<SpringPanel>().onFinished = () => {
+                scrollView.enabled = true;
+                isLoaded = true;
+                };
+            }
         }
 
     private void EnableAllVillageName()

@@ -857,12 +857,12 @@ public class ResourceManager : Singleton<ResourceManager>
     {  
         int i;
 
-        // Storage ids step by one from startValueForStorages, one per slot, and headquarters stock
+        // Storage ids step by two from startValueForStorages, one per slot, and headquarters stock
         // is not counted.
         BuildingsID heavyArmyGroup = startValueForStorages;
         for (i = 0; i < totalAmountOfEachResource.Count; i++)
         {
-            List<BuildingController> resourceRef = BuildingManager.Instance.GetStorageBuildingsWithId((BuildingsID)((int)heavyArmyGroup + i));
+            List<BuildingController> resourceRef = BuildingManager.Instance.GetStorageBuildingsWithId((BuildingsID)((int)heavyArmyGroup + 2 * i));
             totalAmountOfEachResource[i] = GetTotalResources(resourceRef);
         }
     }

@@ -121,7 +121,8 @@ public class TownHallMultiStorage : MultipleStorageBuilding, IUpgradeable
 				{
 					Singleton<ResourceManager>.Instance.TotalLoot[1] -= (remainingResource);
 					Debug.LogWarning("resource to be reduced: " + ((damage / maxHealth) * this.attackInitialLoot[1]) );
-					AttackHUD.instance.UpdateResourceLabels(Singleton<ResourceManager>.Instance.TotalLoot[1], ResourceType.Flour);
+					if(AttackHUD.instance != null)
+						AttackHUD.instance.UpdateResourceLabels(Singleton<ResourceManager>.Instance.TotalLoot[1], ResourceType.Flour);
 					Singleton<ParticleEffects>.Instance.PlayLootEffectForTownHall(this.buildingController, ResourceType.Flour, remainingResource, this);
 				
 
@@ -159,7 +160,8 @@ public class TownHallMultiStorage : MultipleStorageBuilding, IUpgradeable
 						Singleton<ResourceManager>.Instance.TotalLoot[2] -= (remainingResource);
 	
 						Debug.LogWarning("resource to be reduced: " + ((damage / maxHealth) * this.attackInitialLoot[2]) );
-						AttackHUD.instance.UpdateResourceLabels(Singleton<ResourceManager>.Instance.TotalLoot[2], ResourceType.Hay);
+						if(AttackHUD.instance != null)
+							AttackHUD.instance.UpdateResourceLabels(Singleton<ResourceManager>.Instance.TotalLoot[2], ResourceType.Hay);
 						Singleton<ParticleEffects>.Instance.PlayLootEffectForTownHall(this.buildingController, ResourceType.Hay, remainingResource,this);
 					
 					// For this resource the zero clamp depends on the stored amount rather than

@@ -60,6 +60,18 @@ public class CampaignMapTests : Scene
     }
 
     [Fact]
+    public void MapPulledBackInsideItsBoundsTakesTapsOnceTheSpringArrives()
+    {
+        OpenMap(0);
+        RunFrames(9);
+        Assert.Equal(0f, map.scrollView.transform.localPosition.y);
+        Assert.True(map.scrollView.enabled);
+
+        map.OnBackgroundClicked();
+        Assert.False(missions[0].IsAttackButtonActive());
+    }
+
+    [Fact]
     public void MissionOver25AttacksInChapter2()
     {
         OpenMap(25);

@@ -22,12 +22,12 @@ public class DecorationTests : Scene
     }
 
     [Theory]
-    [InlineData("100,1,5,6", "5,6,100,1")]
-    [InlineData("106,12,39,0,9", "39,0,106,12")]
+    [InlineData("100,1,5,6", "100,1,5,6")]
+    [InlineData("106,12,39,0,9", "106,12,39,0")]
     public void ADecorationListSurvivesParseAndSerialise(string entry, string serialised)
     {
         List<BuildingObjectData> parsed = DecorationManager.parseDecorationDictionary(new List<object> { entry, "101,2,3,4" });
-        Assert.Equal(new List<object> { serialised, "3,4,101,2" }, DecorationManager.serialiseDecorationsListFormat(parsed, 0));
+        Assert.Equal(new List<object> { serialised, "101,2,3,4" }, DecorationManager.serialiseDecorationsListFormat(parsed, 0));
     }
 
     [Fact]

@@ -47,6 +47,8 @@ public class ResourceTests : Scene
         Assert.False(manager.IsResourceAvailable(ResourceType.Wood, 7001));
         manager.DisplayUpdatedResources();
         Assert.Equal(("Stone:7000", "Amrit:1100"), (manager.resourceWood.text, manager.resourceFlour.text));
+        manager.SetTotalAmountForEachResource();
+        Assert.Equal(new List<int> { 0, 2000, 0 }, manager.totalAmountOfEachResource);
 
         manager.IncrementCoins(50);
         Assert.True(manager.DecrementCoins(100, true));
@@ -155,6 +157,16 @@ public class ResourceTests : Scene
         Assert.True(VillageScene.RunUntil(() => server.Saved.Any(form => form["path"] == "saveDefenderMapLoot")));
         Dictionary<string, string> saved = server.Saved.First(form => form["path"] == "saveDefenderMapLoot");
         Assert.Equal(new[] { "1001", "400,270,60" }, new[] { saved["userId"], saved["data"] });
+    }
+
+    [Fact]
+    public void LootLeavesTheTownHallWithNoAttackHUD()
+    {
+        ResourceManager manager = LoadStockedVillage();
+        manager.GetTotalLoot();
+
+        TownHall().damageReceiver.ApplyDamage(800f);
+        Assert.Equal(new List<int> { 280, 182, 36 }, manager.TotalLoot);
     }
 
     [Fact]

@@ -13,7 +13,7 @@ namespace Analytics
 			get {
 				// if we've been destroyed already then bail out - don't create one.
 				if(s_IsDestroyed) {
-					// Once any instance is destroyed this flag stays true, so Instance returns
+					// Once the live instance is destroyed this flag stays true, so Instance returns
 					// null for the rest of the run.
 					return null;
 				}
@@ -39,6 +39,10 @@ namespace Analytics
 		 * */
 		protected virtual void OnDestroy()
 		{
+			// Only the live instance's end clears the singleton; a duplicate's leaves it alone.
+			if(s_Instance != this) {
+				return;
+			}
 			if(s_Instance) { 
 				Destroy(s_Instance);
 			}

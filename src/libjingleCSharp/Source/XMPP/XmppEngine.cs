@@ -24,7 +24,7 @@ namespace libjingleCSharp.Source.XMPP
     /// holds.
     /// </summary>
     XmppReturnStatus HandleInput(Byte[] bytes, int len);
-    XmppReturnStatus ConnectionClosed(SocketError subcode);
+    XmppReturnStatus ConnectionClosed(System.Net.Sockets.SocketError subcode);
     XmppReturnStatus SetUser(Jid jid);
     Jid GetUser();
     XmppReturnStatus SetSaslHandler(SaslHandler h);
@@ -42,7 +42,7 @@ namespace libjingleCSharp.Source.XMPP
     /// The error code is the return value, and the socket-level subcode is written back through the
     /// ref parameter.
     /// </summary>
-    XmppError GetError(ref SocketError subcode);
+    XmppError GetError(ref System.Net.Sockets.SocketError subcode);
     XmlElement GetStreamError();
     XmppReturnStatus Disconnect();
     XmppReturnStatus AddStanzaHandler(XmppStanzaHandler handler, HandlerLevel level);
