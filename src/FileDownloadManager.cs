@@ -14,7 +14,7 @@ public class FileDownloadManager : MonoSingleton<FileDownloadManager>
 
     #region Fields
 
-    public event EventHandler<GenericEventArgs1<DownloadData>> ImageDownloaded;
+    public event EventHandler<GenericEventArgs<DownloadData>> ImageDownloaded;
     public bool isDownloading = false;
 
 
@@ -123,7 +123,7 @@ public class FileDownloadManager : MonoSingleton<FileDownloadManager>
         if (ImageDownloaded != null)
         {
             Debug.LogError("inside handleImage of File Download Helper>>>>>>> 3 >>>>>>");
-            ImageDownloaded(this, new GenericEventArgs1<DownloadData>(dataNewOne));
+            ImageDownloaded(this, new GenericEventArgs<DownloadData>(dataNewOne));
         }
     }
 

@@ -54,7 +54,7 @@ public class MapDataLoader : MapDataLoaderBase
     {
         profileUpdateEventListeners.Add(listener);
     }
-    public void handleLoggingSuccess(object sender, TalkEventArgs.GenericEventArgs1<string> e)
+    public void handleLoggingSuccess(object sender, TalkEventArgs.GenericEventArgs<string> e)
     {
 
         Debug.LogError("================ handleLoggingSuccess");

@@ -26,7 +26,7 @@ namespace NordaVel.NetworkInterface
         public bool CheckConnection;
 
         public event PropertyChangedEventHandler PropertyChanged;
-        public event EventHandler<libjingleCSharp.Source.talk_base.TalkEventArgs.GenericEventArgs1<string>> LoggingSuccess;
+        public event EventHandler<libjingleCSharp.Source.talk_base.TalkEventArgs.GenericEventArgs<string>> LoggingSuccess;
 
         private void Awake()
         {
@@ -60,7 +60,7 @@ namespace NordaVel.NetworkInterface
             }
             if (LoggingSuccess != null)
             {
-                LoggingSuccess(this, new libjingleCSharp.Source.talk_base.TalkEventArgs.GenericEventArgs1<string>(deviceId));
+                LoggingSuccess(this, new libjingleCSharp.Source.talk_base.TalkEventArgs.GenericEventArgs<string>(deviceId));
             }
         }
 

@@ -16,7 +16,7 @@ namespace NordaVel.NetworkInterface
         /// message code at index 0 and the event fields after it in their order, so a message has
         /// one more item than the event has fields.
         /// </summary>
-        private void OnReplyInviteToPrivateTableSuccess(object sender, libjingleCSharp.Source.talk_base.TalkEventArgs.GenericEventArgs1<string> e)
+        private void OnReplyInviteToPrivateTableSuccess(object sender, libjingleCSharp.Source.talk_base.TalkEventArgs.GenericEventArgs<string> e)
         {
             object[] messageToSend = new object[2];
             messageToSend[0] = CallbackMessages.MSG_REPLY_INVITE_TO_PRIVATE_TABLE_SUCCESS;
@@ -27,7 +27,7 @@ namespace NordaVel.NetworkInterface
             Dispatcher.BeginInvoke(new object[] { messageToSend });
         }
 
-        private void OnReplyInviteToPrivateTableError(object sender, libjingleCSharp.Source.talk_base.TalkEventArgs.GenericEventArgs2<string, string> e)
+        private void OnReplyInviteToPrivateTableError(object sender, libjingleCSharp.Source.talk_base.TalkEventArgs.GenericEventArgs<string, string> e)
         {
             // Error replies carry one more field than the matching success, so the receiver must
             // read by message code, not by array length.
@@ -39,7 +39,7 @@ namespace NordaVel.NetworkInterface
             Dispatcher.BeginInvoke(new object[] { messageToSend });
         }
 
-        private void OnSeeMyCardsSuccess(object sender, libjingleCSharp.Source.talk_base.TalkEventArgs.GenericEventArgs1<string> e)
+        private void OnSeeMyCardsSuccess(object sender, libjingleCSharp.Source.talk_base.TalkEventArgs.GenericEventArgs<string> e)
         {
             object[] messageToSend = new object[2];
             messageToSend[0] = CallbackMessages.MSG_CARDS_SEE_SUCCESS;
@@ -48,7 +48,7 @@ namespace NordaVel.NetworkInterface
             Dispatcher.BeginInvoke(new object[] { messageToSend });
         }
 
-        private void OnSeeMyCardsError(object sender, libjingleCSharp.Source.talk_base.TalkEventArgs.GenericEventArgs2<string, string> e)
+        private void OnSeeMyCardsError(object sender, libjingleCSharp.Source.talk_base.TalkEventArgs.GenericEventArgs<string, string> e)
         {
             object[] messageToSend = new object[3];
             messageToSend[0] = CallbackMessages.MSG_CARDS_SEE_ERROR;
@@ -58,7 +58,7 @@ namespace NordaVel.NetworkInterface
             Dispatcher.BeginInvoke(new object[] { messageToSend });
         }
 
-        private void OnSelectDesiredSeatSuccess(object sender, libjingleCSharp.Source.talk_base.TalkEventArgs.GenericEventArgs2<string, string> e)
+        private void OnSelectDesiredSeatSuccess(object sender, libjingleCSharp.Source.talk_base.TalkEventArgs.GenericEventArgs<string, string> e)
         {
             object[] messageToSend = new object[3];
             // The seat reply goes out under the CHOOSE_INDEX code; a seat handler on the main
@@ -74,7 +74,7 @@ namespace NordaVel.NetworkInterface
         /// Four items here, against three for the seat success, because this error event has three
         /// fields.
         /// </summary>
-        private void OnSelectDesiredSeatError(object sender, libjingleCSharp.Source.talk_base.TalkEventArgs.GenericEventArgs3<string, string, string> e)
+        private void OnSelectDesiredSeatError(object sender, libjingleCSharp.Source.talk_base.TalkEventArgs.GenericEventArgs<string, string, string> e)
         {
             object[] messageToSend = new object[4];
             messageToSend[0] = CallbackMessages.MSG_CHOOSE_INDEX_ERROR;
@@ -85,7 +85,7 @@ namespace NordaVel.NetworkInterface
             Dispatcher.BeginInvoke(new object[] { messageToSend });
         }
 
-        private void OnShowSuccess(object sender, libjingleCSharp.Source.talk_base.TalkEventArgs.GenericEventArgs2<string, string> e)
+        private void OnShowSuccess(object sender, libjingleCSharp.Source.talk_base.TalkEventArgs.GenericEventArgs<string, string> e)
         {
             object[] messageToSend = new object[3];
             messageToSend[0] = CallbackMessages.MSG_SHOW_SUCCESS;
@@ -96,7 +96,7 @@ namespace NordaVel.NetworkInterface
             
         }
 
-        private void OnShowError(object sender, libjingleCSharp.Source.talk_base.TalkEventArgs.GenericEventArgs3<string, string, string> e)
+        private void OnShowError(object sender, libjingleCSharp.Source.talk_base.TalkEventArgs.GenericEventArgs<string, string, string> e)
         {
             object[] messageToSend = new object[4];
             messageToSend[0] = CallbackMessages.MSG_SHOW_ERROR;
@@ -107,7 +107,7 @@ namespace NordaVel.NetworkInterface
             Dispatcher.BeginInvoke(new object[] { messageToSend });
         }
 
-        private void OnSideShowError(object sender, libjingleCSharp.Source.talk_base.TalkEventArgs.GenericEventArgs3<string, string, string> e)
+        private void OnSideShowError(object sender, libjingleCSharp.Source.talk_base.TalkEventArgs.GenericEventArgs<string, string, string> e)
         {
             object[] messageToSend = new object[4];
             messageToSend[0] = CallbackMessages.MSG_SIDE_SHOW_ERROR;
@@ -118,7 +118,7 @@ namespace NordaVel.NetworkInterface
             Dispatcher.BeginInvoke(new object[] { messageToSend });
         }
 
-        private void OnSideShowSuccess(object sender, libjingleCSharp.Source.talk_base.TalkEventArgs.GenericEventArgs4<string, string, string, string> e)
+        private void OnSideShowSuccess(object sender, libjingleCSharp.Source.talk_base.TalkEventArgs.GenericEventArgs<string, string, string, string> e)
         {
             object[] data = new object[5];
             data[0] = CallbackMessages.MSG_SIDE_SHOW_SUCCESS;
@@ -134,7 +134,7 @@ namespace NordaVel.NetworkInterface
         /// Unlike the other hooks, index 4 here is a bool, boxed into the object array; the
         /// receiver must cast it to bool, not string.
         /// </summary>
-        private void OnSideShowReplySuccess(object sender, libjingleCSharp.Source.talk_base.TalkEventArgs.GenericEventArgs4<string, string, string, bool> e)
+        private void OnSideShowReplySuccess(object sender, libjingleCSharp.Source.talk_base.TalkEventArgs.GenericEventArgs<string, string, string, bool> e)
         {
             object[] data = new object[5];
             data[0] = CallbackMessages.MSG_SIDE_SHOW_REPLY_SUCCESS;
@@ -146,7 +146,7 @@ namespace NordaVel.NetworkInterface
             Dispatcher.BeginInvoke(new object[] { data });
         }
 
-        private void OnSideShowReplyError(object sender, libjingleCSharp.Source.talk_base.TalkEventArgs.GenericEventArgs2<string, string> e)
+        private void OnSideShowReplyError(object sender, libjingleCSharp.Source.talk_base.TalkEventArgs.GenericEventArgs<string, string> e)
         {
             object[] messageToSend = new object[3];
             messageToSend[0] = CallbackMessages.MSG_SIDE_SHOW_REPLY_ERROR;
@@ -160,7 +160,7 @@ namespace NordaVel.NetworkInterface
         /// Index 1 is a ShopStruct, not a string, so the main-thread side casts by this message
         /// code.
         /// </summary>
-        private void OnGetInAppProductList(object sender, libjingleCSharp.Source.talk_base.TalkEventArgs.GenericEventArgs1<ShopStruct> e)
+        private void OnGetInAppProductList(object sender, libjingleCSharp.Source.talk_base.TalkEventArgs.GenericEventArgs<ShopStruct> e)
         {
             object[] data = new object[2];
             data[0] = CallbackMessages.MSG_INAPP_PRODUCT_LIST;
@@ -169,7 +169,7 @@ namespace NordaVel.NetworkInterface
             Dispatcher.BeginInvoke(new object[] { data });
         }
         
-        private void OnGetGiftsHashSuccess(object sender, libjingleCSharp.Source.talk_base.TalkEventArgs.GenericEventArgs1<string> e)
+        private void OnGetGiftsHashSuccess(object sender, libjingleCSharp.Source.talk_base.TalkEventArgs.GenericEventArgs<string> e)
         {
             object[] messageToSend = new object[2];
             messageToSend[0] = CallbackMessages.MSG_GIFT_HASH_SUCCESS;
@@ -191,7 +191,7 @@ namespace NordaVel.NetworkInterface
         }
 
         private void OnGetGiftsItemsSuccess(
-            object sender, libjingleCSharp.Source.talk_base.TalkEventArgs.GenericEventArgs2<VirtualGiftsStore, string> e)
+            object sender, libjingleCSharp.Source.talk_base.TalkEventArgs.GenericEventArgs<VirtualGiftsStore, string> e)
         {
             // Index 1 is the VirtualGiftsStore and index 2 a string, the same order as the event's
             // fields.
@@ -217,7 +217,7 @@ namespace NordaVel.NetworkInterface
         /// <summary>
         /// The join error sends one string, where most other errors here send two or three.
         /// </summary>
-        private void OnJoinError(object sender, libjingleCSharp.Source.talk_base.TalkEventArgs.GenericEventArgs1<string> e)
+        private void OnJoinError(object sender, libjingleCSharp.Source.talk_base.TalkEventArgs.GenericEventArgs<string> e)
         {
             object[] messageToSend = new object[2];
             messageToSend[0] = CallbackMessages.MSG_JOIN_TABLE_ERROR;
@@ -226,7 +226,7 @@ namespace NordaVel.NetworkInterface
             Dispatcher.BeginInvoke(new object[] { messageToSend });
         }
 
-        private void OnJoinTableSuccess(object sender, libjingleCSharp.Source.talk_base.TalkEventArgs.GenericEventArgs1<string> e)
+        private void OnJoinTableSuccess(object sender, libjingleCSharp.Source.talk_base.TalkEventArgs.GenericEventArgs<string> e)
         {
             object[] messageToSend = new object[2];
             messageToSend[0] = CallbackMessages.MSG_JOIN_TABLE_SUCCESS;

@@ -30,7 +30,7 @@ namespace NordaVel.NetworkInterface
         /// event is raised again with this connection as sender. Subscribers can then tell which
         /// connection a notification came from without knowing which inner component produced it.
         /// </summary>
-        private void SideShowResultReceived(object sender, GenericEventArgs1<NordaVelResultStruct> e)
+        private void SideShowResultReceived(object sender, GenericEventArgs<NordaVelResultStruct> e)
         {
             // With no subscriber the notification is dropped without any trace. Nothing is queued
             // or replayed for handlers attached later, so subscribe before the matching request or
@@ -47,7 +47,7 @@ namespace NordaVel.NetworkInterface
         /// The side-show reply and the plain show reply share the same payload shape: three strings
         /// and a bool.
         /// </summary>
-        private void SideShowReplyReceived(object sender, GenericEventArgs4<string, string, string, bool> e)
+        private void SideShowReplyReceived(object sender, GenericEventArgs<string, string, string, bool> e)
         {
             if (OnSideShowReplyReceived != null)
             {
@@ -59,7 +59,7 @@ namespace NordaVel.NetworkInterface
         /// This carries four strings and a long, one more value than ShowReceived, so the two
         /// side-show and show handlers are not interchangeable.
         /// </summary>
-        private void SideShowReceived(object sender, GenericEventArgs5<string, string, string, string, long> e)
+        private void SideShowReceived(object sender, GenericEventArgs<string, string, string, string, long> e)
         {
             if (OnSideShowReceived != null)
             {
@@ -67,7 +67,7 @@ namespace NordaVel.NetworkInterface
             }
         }
 
-        private void ShowResultReceived(object sender, GenericEventArgs1<NordaVelResultStruct> e)
+        private void ShowResultReceived(object sender, GenericEventArgs<NordaVelResultStruct> e)
         {
             if (OnShowResultReceived != null)
             {
@@ -75,7 +75,7 @@ namespace NordaVel.NetworkInterface
             }
         }
 
-        private void ShowReplyReceived(object sender, GenericEventArgs4<string, string, string, bool> e)
+        private void ShowReplyReceived(object sender, GenericEventArgs<string, string, string, bool> e)
         {
             if (OnShowReplyReceived != null)
             {
@@ -87,7 +87,7 @@ namespace NordaVel.NetworkInterface
         /// All four values are strings. The show reply and result that follow use different
         /// payloads.
         /// </summary>
-        private void ShowReceived(object sender, GenericEventArgs4<string, string, string, string> e)
+        private void ShowReceived(object sender, GenericEventArgs<string, string, string, string> e)
         {
             if (OnShowReceived != null)
             {
@@ -99,7 +99,7 @@ namespace NordaVel.NetworkInterface
         /// This carries seven values in a fixed order, ending with the ShowSideShowState.
         /// Subscribers read them by position, so the argument order must stay as declared.
         /// </summary>
-        private void CardsSeenReceived(object sender, GenericEventArgs7<string, string, List<string>, int, int, int, ShowSideShowState> e)
+        private void CardsSeenReceived(object sender, GenericEventArgs<string, string, List<string>, int, int, int, ShowSideShowState> e)
         {
             if (OnCardsSeenReceived != null)
             {
@@ -110,7 +110,7 @@ namespace NordaVel.NetworkInterface
         /// <summary>
         /// The last value is a List of strings, so subscribers should allow for it to be empty.
         /// </summary>
-        private void BootReceived(object sender, GenericEventArgs4<string, string, string, List<string>> e)
+        private void BootReceived(object sender, GenericEventArgs<string, string, string, List<string>> e)
         {
             if (OnBootReceived != null)
             {
@@ -121,7 +121,7 @@ namespace NordaVel.NetworkInterface
         /// <summary>
         /// The seat update passes a string, a SeatInfoStruct and a bool in that order.
         /// </summary>
-        private void TableSeatUpdateReceived(object sender, GenericEventArgs3<string, SeatInfoStruct, bool> e)
+        private void TableSeatUpdateReceived(object sender, GenericEventArgs<string, SeatInfoStruct, bool> e)
         {
             if (OnTableSeatUpdateReceived != null)
             {
@@ -129,7 +129,7 @@ namespace NordaVel.NetworkInterface
             }
         }
 
-        private void TableLeaveReceived(object sender, GenericEventArgs2<string, string> e)
+        private void TableLeaveReceived(object sender, GenericEventArgs<string, string> e)
         {
             if (OnTableLeaveReceived != null)
             {
@@ -137,7 +137,7 @@ namespace NordaVel.NetworkInterface
             }
         }
 
-        private void TableInformationReceived(object sender, GenericEventArgs1<NordaVelTableInfoStruct> e)
+        private void TableInformationReceived(object sender, GenericEventArgs<NordaVelTableInfoStruct> e)
         {
             if (OnTableInformationReceived != null)
             {
@@ -145,7 +145,7 @@ namespace NordaVel.NetworkInterface
             }
         }
 
-        private void PlayerUpdateMoneyReceived(object sender, GenericEventArgs1<PlayerInfoData> e)
+        private void PlayerUpdateMoneyReceived(object sender, GenericEventArgs<PlayerInfoData> e)
         {
             if (OnPlayerUpdateMoneyReceived != null)
             {
@@ -153,7 +153,7 @@ namespace NordaVel.NetworkInterface
             }
         }
 
-        private void PlayerTurnReceived(object sender, GenericEventArgs1<NordaVelPlayerTurnStruct> e)
+        private void PlayerTurnReceived(object sender, GenericEventArgs<NordaVelPlayerTurnStruct> e)
         {
             if (OnPlayerTurnReceived != null)
             {
@@ -161,7 +161,7 @@ namespace NordaVel.NetworkInterface
             }
         }
 
-        private void PlayerBetReceived(object sender, GenericEventArgs1<NordaVelBetInfoStruct> e)
+        private void PlayerBetReceived(object sender, GenericEventArgs<NordaVelBetInfoStruct> e)
         {
             if (OnPlayerBetReceived != null)
             {
@@ -169,7 +169,7 @@ namespace NordaVel.NetworkInterface
             }
         }
 
-        private void MoneyDistributionReceived(object sender, GenericEventArgs1<MoneyDistributionStruct> e)
+        private void MoneyDistributionReceived(object sender, GenericEventArgs<MoneyDistributionStruct> e)
         {
             if (OnMoneyDistributionReceived != null)
             {
@@ -177,7 +177,7 @@ namespace NordaVel.NetworkInterface
             }
         }
 
-        private void LeaderPlayerReceived(object sender, GenericEventArgs2<string, string> e)
+        private void LeaderPlayerReceived(object sender, GenericEventArgs<string, string> e)
         {
             if (OnLeaderPlayerReceived != null)
             {
@@ -185,7 +185,7 @@ namespace NordaVel.NetworkInterface
             }
         }
 
-        private void FriendInvitationReceived(object sender, GenericEventArgs5<string, string, string, string, bool> e)
+        private void FriendInvitationReceived(object sender, GenericEventArgs<string, string, string, string, bool> e)
         {
             if (OnFriendInvitationReceived != null)
             {
@@ -193,7 +193,7 @@ namespace NordaVel.NetworkInterface
             }
         }
 
-        private void ChatReceived(object sender, GenericEventArgs1<ServerResponseData> e)
+        private void ChatReceived(object sender, GenericEventArgs<ServerResponseData> e)
         {
             if (OnChatReceived != null)
             {
@@ -206,7 +206,7 @@ namespace NordaVel.NetworkInterface
         /// prefix and the public event does not, so search for DonateTroopReceived to find
         /// subscribers, not OnDonateTroopReceived.
         /// </summary>
-        private void OnDonateTroopReceived(object sender, GenericEventArgs1<ServerResponseData> e)
+        private void OnDonateTroopReceived(object sender, GenericEventArgs<ServerResponseData> e)
         {
             if (DonateTroopReceived != null)
             {
@@ -214,7 +214,7 @@ namespace NordaVel.NetworkInterface
             }
         }
 
-        private void OnKickOffLegionReceived(object sender, GenericEventArgs1<ServerResponseData> e)
+        private void OnKickOffLegionReceived(object sender, GenericEventArgs<ServerResponseData> e)
         {
             if (KickOffLegionReceived != null)
             {
@@ -226,7 +226,7 @@ namespace NordaVel.NetworkInterface
         /// Leave, status-change and edit notifications carry EData, unlike the ServerResponseData
         /// of the troop, kick and chat pushes above.
         /// </summary>
-        private void OnLeaveLegionReceived(object sender, GenericEventArgs1<EData> e)
+        private void OnLeaveLegionReceived(object sender, GenericEventArgs<EData> e)
         {
             if (LeaveLegionReceived != null)
             {
@@ -234,7 +234,7 @@ namespace NordaVel.NetworkInterface
             }
         }
 
-        private void OnChangeStatusReceived(object sender, GenericEventArgs1<EData> e)
+        private void OnChangeStatusReceived(object sender, GenericEventArgs<EData> e)
         {
             if (ChangeStatusReceived != null)
             {
@@ -242,7 +242,7 @@ namespace NordaVel.NetworkInterface
             }
         }
 
-        private void OnEditSangathanReceived(object sender, GenericEventArgs1<EData> e)
+        private void OnEditSangathanReceived(object sender, GenericEventArgs<EData> e)
         {
             if (EditSangathanReceived != null)
             {
@@ -254,7 +254,7 @@ namespace NordaVel.NetworkInterface
         /// The payload is a List of achievement data, so subscribers should allow for it to be
         /// empty.
         /// </summary>
-        private void OnAchievementDataReceived(object sender, GenericEventArgs1<List<MelvizoAchievementData>> e)
+        private void OnAchievementDataReceived(object sender, GenericEventArgs<List<MelvizoAchievementData>> e)
         {
             if (AchievementDataReceived != null)
             {
@@ -262,7 +262,7 @@ namespace NordaVel.NetworkInterface
             }
         }
 
-        private void OnGiftReqReceived(object sender, GenericEventArgs1<ServerResponseData> e)
+        private void OnGiftReqReceived(object sender, GenericEventArgs<ServerResponseData> e)
         {
             // This logs at error level on every call, before the subscriber check. It runs even
             // when nobody listens, so it shows in the Unity console as an error although nothing
@@ -278,7 +278,7 @@ namespace NordaVel.NetworkInterface
         /// The event name is spelled ResToBandJoinReqReceieved. Subscribers must use that exact
         /// spelling, and renaming it breaks every subscription.
         /// </summary>
-        private void OnResToBandJoinReqListener(object sender, GenericEventArgs1<EData> e)
+        private void OnResToBandJoinReqListener(object sender, GenericEventArgs<EData> e)
         {
             if (ResToBandJoinReqReceieved != null)
             {
@@ -290,7 +290,7 @@ namespace NordaVel.NetworkInterface
         /// Game Center association reports success and error as two separate events with the same
         /// GameCenterResponseData payload.
         /// </summary>
-        private void GameCenterAssociationSuccess(object sender, GenericEventArgs1<GameCenterResponseData> e)
+        private void GameCenterAssociationSuccess(object sender, GenericEventArgs<GameCenterResponseData> e)
         {
             if (OnGameCenterAssociationSuccess != null)
             {
@@ -298,7 +298,7 @@ namespace NordaVel.NetworkInterface
             }
         }
 
-        private void GameCenterAssociationError(object sender, GenericEventArgs1<GameCenterResponseData> e)
+        private void GameCenterAssociationError(object sender, GenericEventArgs<GameCenterResponseData> e)
         {
             if (OnGameCenterAssociationError != null)
             {
@@ -310,7 +310,7 @@ namespace NordaVel.NetworkInterface
         /// The method is named for an update, but it raises the save event. The extra bool travels
         /// with the response and is passed on unchanged.
         /// </summary>
-        private void UpdateBuildingDataSuccess(object sender, GenericEventArgs2<ServerResponseData, bool> e)
+        private void UpdateBuildingDataSuccess(object sender, GenericEventArgs<ServerResponseData, bool> e)
         {
             if (OnSaveBuildingDataSuccess != null)
             {
@@ -322,7 +322,7 @@ namespace NordaVel.NetworkInterface
         /// This is the error counterpart of the save event above. It carries the same two-value
         /// payload, so subscribers can share one handler signature for both outcomes.
         /// </summary>
-        private void UpdateBuildingDataError(object sender, GenericEventArgs2<ServerResponseData, bool> e)
+        private void UpdateBuildingDataError(object sender, GenericEventArgs<ServerResponseData, bool> e)
         {
             if (OnSaveBuildingDataError != null)
             {
@@ -330,7 +330,7 @@ namespace NordaVel.NetworkInterface
             }
         }
 
-        private void CreateOrEditSangathanSuccess(object sender, GenericEventArgs1<ServerResponseData> e)
+        private void CreateOrEditSangathanSuccess(object sender, GenericEventArgs<ServerResponseData> e)
         {
             if (OnCreateOrEditSangathanSuccess != null)
             {
@@ -338,7 +338,7 @@ namespace NordaVel.NetworkInterface
             }
         }
 
-        private void CreateOrEditSangathanError(object sender, GenericEventArgs1<ServerResponseData> e)
+        private void CreateOrEditSangathanError(object sender, GenericEventArgs<ServerResponseData> e)
         {
             if (OnCreateOrEditSangathanError != null)
             {
@@ -346,7 +346,7 @@ namespace NordaVel.NetworkInterface
             }
         }
 
-        private void GetLegionListSuccess(object sender, GenericEventArgs1<ServerResponseData> e)
+        private void GetLegionListSuccess(object sender, GenericEventArgs<ServerResponseData> e)
         {
             if (OnGetLegionListSuccess != null)
             {
@@ -354,7 +354,7 @@ namespace NordaVel.NetworkInterface
             }
         }
 
-        private void GetLegionListError(object sender, GenericEventArgs1<ServerResponseData> e)
+        private void GetLegionListError(object sender, GenericEventArgs<ServerResponseData> e)
         {
             if (OnGetLegionListError != null)
             {
@@ -362,7 +362,7 @@ namespace NordaVel.NetworkInterface
             }
         }
 
-        private void GetLegionCompleteSuccess(object sender, GenericEventArgs1<ServerResponseData> e)
+        private void GetLegionCompleteSuccess(object sender, GenericEventArgs<ServerResponseData> e)
         {
             if (OnGetLegionCompleteSuccess != null)
             {
@@ -370,7 +370,7 @@ namespace NordaVel.NetworkInterface
             }
         }
 
-        private void GetLegionCompleteError(object sender, GenericEventArgs1<ServerResponseData> e)
+        private void GetLegionCompleteError(object sender, GenericEventArgs<ServerResponseData> e)
         {
             if (OnGetLegionCompleteError != null)
             {
@@ -378,7 +378,7 @@ namespace NordaVel.NetworkInterface
             }
         }
 
-        private void GetUserProfileSuccess(object sender, GenericEventArgs1<ServerResponseData> e)
+        private void GetUserProfileSuccess(object sender, GenericEventArgs<ServerResponseData> e)
         {
             if (OnGetUserProfileSuccess != null)
             {
@@ -390,7 +390,7 @@ namespace NordaVel.NetworkInterface
         /// Like the other request replies in this file, success and error are raised as separate
         /// events. A caller waiting for a result must subscribe to both, or a failure goes unseen.
         /// </summary>
-        private void GetUserProfileError(object sender, GenericEventArgs1<ServerResponseData> e)
+        private void GetUserProfileError(object sender, GenericEventArgs<ServerResponseData> e)
         {
             if (OnGetUserProfileError != null)
             {
@@ -398,7 +398,7 @@ namespace NordaVel.NetworkInterface
             }
         }
 
-        private void JoinLegionSuccess(object sender, GenericEventArgs1<ServerResponseData> e)
+        private void JoinLegionSuccess(object sender, GenericEventArgs<ServerResponseData> e)
         {
             if (OnJoinLegionSuccess != null)
             {
@@ -406,7 +406,7 @@ namespace NordaVel.NetworkInterface
             }
         }
 
-        private void JoinLegionError(object sender, GenericEventArgs1<ServerResponseData> e)
+        private void JoinLegionError(object sender, GenericEventArgs<ServerResponseData> e)
         {
             if (OnJoinLegionError != null)
             {
@@ -414,7 +414,7 @@ namespace NordaVel.NetworkInterface
             }
         }
 
-        private void BandMailSentSuccess(object sender, GenericEventArgs1<ServerResponseData> e)
+        private void BandMailSentSuccess(object sender, GenericEventArgs<ServerResponseData> e)
         {
             if (OnBandMailSentSuccess != null)
             {
@@ -422,7 +422,7 @@ namespace NordaVel.NetworkInterface
             }
         }
 
-        private void BandMailSentError(object sender, GenericEventArgs1<ServerResponseData> e)
+        private void BandMailSentError(object sender, GenericEventArgs<ServerResponseData> e)
         {
             if (OnBandMailSentError != null)
             {
@@ -430,7 +430,7 @@ namespace NordaVel.NetworkInterface
             }
         }
 
-        private void GetRankStatusSuccess(object sender, GenericEventArgs1<ServerResponseData> e)
+        private void GetRankStatusSuccess(object sender, GenericEventArgs<ServerResponseData> e)
         {
             if (OnGetRankStatusSuccess != null)
             {
@@ -438,7 +438,7 @@ namespace NordaVel.NetworkInterface
             }
         }
 
-        private void GetRankStatusError(object sender, GenericEventArgs1<ServerResponseData> e)
+        private void GetRankStatusError(object sender, GenericEventArgs<ServerResponseData> e)
         {
             if (OnGetRankStatusError != null)
             {
@@ -450,7 +450,7 @@ namespace NordaVel.NetworkInterface
         /// Only the success path carries SangathanData next to the response. The matching error
         /// below carries just the ServerResponseData.
         /// </summary>
-        private void GetAllChatSuccess(object sender, GenericEventArgs2<ServerResponseData, SangathanData> e)
+        private void GetAllChatSuccess(object sender, GenericEventArgs<ServerResponseData, SangathanData> e)
         {
             if (OnGetAllChatSuccess != null)
             {
@@ -458,7 +458,7 @@ namespace NordaVel.NetworkInterface
             }
         }
 
-        private void GetAllChatError(object sender, GenericEventArgs1<ServerResponseData> e)
+        private void GetAllChatError(object sender, GenericEventArgs<ServerResponseData> e)
         {
             if (OnGetAllChatError != null)
             {
@@ -466,7 +466,7 @@ namespace NordaVel.NetworkInterface
             }
         }
 
-        private void GetAllAchievementsSuccess(object sender, GenericEventArgs1<ServerResponseData> e)
+        private void GetAllAchievementsSuccess(object sender, GenericEventArgs<ServerResponseData> e)
         {
             if (OnGetAllAchievementsSuccess != null)
             {
@@ -474,7 +474,7 @@ namespace NordaVel.NetworkInterface
             }
         }
 
-        private void GetAllAchievementsError(object sender, GenericEventArgs1<ServerResponseData> e)
+        private void GetAllAchievementsError(object sender, GenericEventArgs<ServerResponseData> e)
         {
             if (OnGetAllAchievementsError != null)
             {
@@ -482,7 +482,7 @@ namespace NordaVel.NetworkInterface
             }
         }
 
-        private void KickUserSuccess(object sender, GenericEventArgs1<ServerResponseData> e)
+        private void KickUserSuccess(object sender, GenericEventArgs<ServerResponseData> e)
         {
             if (OnKickUserSuccess != null)
             {
@@ -490,7 +490,7 @@ namespace NordaVel.NetworkInterface
             }
         }
 
-        private void KickUserError(object sender, GenericEventArgs1<ServerResponseData> e)
+        private void KickUserError(object sender, GenericEventArgs<ServerResponseData> e)
         {
             if (OnKickUserError != null)
             {
@@ -502,7 +502,7 @@ namespace NordaVel.NetworkInterface
         /// The success and error payloads of this pair differ. Success carries EData, while the
         /// error path below carries ServerResponseData, so a single handler cannot serve both.
         /// </summary>
-        private void ResToBandJoinReqSuccess(object sender, GenericEventArgs1<EData> e)
+        private void ResToBandJoinReqSuccess(object sender, GenericEventArgs<EData> e)
         {
             if (OnResToBandJoinReqSuccess != null)
             {
@@ -510,7 +510,7 @@ namespace NordaVel.NetworkInterface
             }
         }
 
-        private void ResToBandJoinReqError(object sender, GenericEventArgs1<ServerResponseData> e)
+        private void ResToBandJoinReqError(object sender, GenericEventArgs<ServerResponseData> e)
         {
             if (OnResToBandJoinReqError != null)
             {
@@ -518,7 +518,7 @@ namespace NordaVel.NetworkInterface
             }
         }
 
-        private void RequestForTroopsSuccess(object sender, GenericEventArgs1<ServerResponseData> e)
+        private void RequestForTroopsSuccess(object sender, GenericEventArgs<ServerResponseData> e)
         {
             if (OnRequestForTroopsSuccess != null)
             {
@@ -526,7 +526,7 @@ namespace NordaVel.NetworkInterface
             }
         }
 
-        private void RequestForTroopsError(object sender, GenericEventArgs1<ServerResponseData> e)
+        private void RequestForTroopsError(object sender, GenericEventArgs<ServerResponseData> e)
         {
             if (OnRequestForTroopsError != null)
             {
@@ -534,7 +534,7 @@ namespace NordaVel.NetworkInterface
             }
         }
 
-        private void DonateTroopSuccess(object sender, GenericEventArgs1<ServerResponseData> e)
+        private void DonateTroopSuccess(object sender, GenericEventArgs<ServerResponseData> e)
         {
             if (OnDonateTroopSuccess != null)
             {
@@ -542,7 +542,7 @@ namespace NordaVel.NetworkInterface
             }
         }
 
-        private void DonateTroopError(object sender, GenericEventArgs1<ServerResponseData> e)
+        private void DonateTroopError(object sender, GenericEventArgs<ServerResponseData> e)
         {
             if (OnDonateTroopError != null)
             {
@@ -550,7 +550,7 @@ namespace NordaVel.NetworkInterface
             }
         }
 
-        private void RemoveFromBandSuccess(object sender, GenericEventArgs1<ServerResponseData> e)
+        private void RemoveFromBandSuccess(object sender, GenericEventArgs<ServerResponseData> e)
         {
             if (OnRemoveFromBandSuccess != null)
             {
@@ -558,7 +558,7 @@ namespace NordaVel.NetworkInterface
             }
         }
 
-        private void RemoveFromBandError(object sender, GenericEventArgs1<ServerResponseData> e)
+        private void RemoveFromBandError(object sender, GenericEventArgs<ServerResponseData> e)
         {
             if (OnRemoveFromBandError != null)
             {
@@ -566,7 +566,7 @@ namespace NordaVel.NetworkInterface
             }
         }
 
-        private void SendChatSuccess(object sender, GenericEventArgs1<ServerResponseData> e)
+        private void SendChatSuccess(object sender, GenericEventArgs<ServerResponseData> e)
         {
             if (OnSendChatSuccess != null)
             {
@@ -574,7 +574,7 @@ namespace NordaVel.NetworkInterface
             }
         }
 
-        private void SendChatError(object sender, GenericEventArgs1<ServerResponseData> e)
+        private void SendChatError(object sender, GenericEventArgs<ServerResponseData> e)
         {
             if (OnSendChatError != null)
             {
@@ -582,7 +582,7 @@ namespace NordaVel.NetworkInterface
             }
         }
 
-        private void ChangeLegionMemberStatusSuccess(object sender, GenericEventArgs1<ServerResponseData> e)
+        private void ChangeLegionMemberStatusSuccess(object sender, GenericEventArgs<ServerResponseData> e)
         {
             if (OnChangeLegionMemberStatusSuccess != null)
             {
@@ -590,7 +590,7 @@ namespace NordaVel.NetworkInterface
             }
         }
 
-        private void ChangeLegionMemberStatusError(object sender, GenericEventArgs1<ServerResponseData> e)
+        private void ChangeLegionMemberStatusError(object sender, GenericEventArgs<ServerResponseData> e)
         {
             if (OnChangeLegionMemberStatusError != null)
             {
@@ -598,7 +598,7 @@ namespace NordaVel.NetworkInterface
             }
         }
 
-        private void LoadMapSuccess(object sender, GenericEventArgs1<ServerResponseData> e)
+        private void LoadMapSuccess(object sender, GenericEventArgs<ServerResponseData> e)
         {
             if (OnLoadMapSuccess != null)
             {
@@ -606,7 +606,7 @@ namespace NordaVel.NetworkInterface
             }
         }
 
-        private void LoadMapError(object sender, GenericEventArgs1<ServerResponseData> e)
+        private void LoadMapError(object sender, GenericEventArgs<ServerResponseData> e)
         {
             if (OnLoadMapError != null)
             {
@@ -614,7 +614,7 @@ namespace NordaVel.NetworkInterface
             }
         }
 
-        private void FightingLogsSuccess(object sender, GenericEventArgs1<ServerResponseData> e)
+        private void FightingLogsSuccess(object sender, GenericEventArgs<ServerResponseData> e)
         {
             if (OnFightingLogsSuccess != null)
             {
@@ -622,7 +622,7 @@ namespace NordaVel.NetworkInterface
             }
         }
 
-        private void FightingLogsError(object sender, GenericEventArgs1<ServerResponseData> e)
+        private void FightingLogsError(object sender, GenericEventArgs<ServerResponseData> e)
         {
             if (OnFightingLogsError != null)
             {
@@ -630,7 +630,7 @@ namespace NordaVel.NetworkInterface
             }
         }
 
-        private void SinglePlayerMapSuccess(object sender, GenericEventArgs1<ServerResponseData> e)
+        private void SinglePlayerMapSuccess(object sender, GenericEventArgs<ServerResponseData> e)
         {
             if (OnSinglePlayerMapSuccess != null)
             {
@@ -638,7 +638,7 @@ namespace NordaVel.NetworkInterface
             }
         }
 
-        private void SinglePlayerMapError(object sender, GenericEventArgs1<ServerResponseData> e)
+        private void SinglePlayerMapError(object sender, GenericEventArgs<ServerResponseData> e)
         {
             if (OnSinglePlayerMapError != null)
             {
@@ -646,7 +646,7 @@ namespace NordaVel.NetworkInterface
             }
         }
 
-        private void DailyGiftsSuccess(object sender, GenericEventArgs1<ServerResponseData> e)
+        private void DailyGiftsSuccess(object sender, GenericEventArgs<ServerResponseData> e)
         {
             if (OnDailyGiftsSuccess != null)
             {
@@ -654,7 +654,7 @@ namespace NordaVel.NetworkInterface
             }
         }
 
-        private void DailyGiftsError(object sender, GenericEventArgs1<ServerResponseData> e)
+        private void DailyGiftsError(object sender, GenericEventArgs<ServerResponseData> e)
         {
             if (OnDailyGiftsError != null)
             {
@@ -662,7 +662,7 @@ namespace NordaVel.NetworkInterface
             }
         }
 
-        private void GetServerTimeSuccess(object sender, GenericEventArgs1<ServerResponseData> e)
+        private void GetServerTimeSuccess(object sender, GenericEventArgs<ServerResponseData> e)
         {
             if (OnGetServerTimeSuccess != null)
             {
@@ -670,7 +670,7 @@ namespace NordaVel.NetworkInterface
             }
         }
 
-        private void GetServerTimeError(object sender, GenericEventArgs1<ServerResponseData> e)
+        private void GetServerTimeError(object sender, GenericEventArgs<ServerResponseData> e)
         {
             if (OnGetServerTimeError != null)
             {
@@ -682,7 +682,7 @@ namespace NordaVel.NetworkInterface
         /// The success path delivers a CurrencyFactor, unlike the ServerResponseData used by most
         /// replies in this file.
         /// </summary>
-        private void GetCurrencyConversionFactorSuccess(object sender, GenericEventArgs1<CurrencyFactor> e)
+        private void GetCurrencyConversionFactorSuccess(object sender, GenericEventArgs<CurrencyFactor> e)
         {
             if (OnGetCurrencyConversionFactorSuccess != null)
             {
@@ -694,7 +694,7 @@ namespace NordaVel.NetworkInterface
         /// The error is delivered as a plain string, not as a ServerResponseData. Error handlers
         /// written for the other replies cannot be reused here.
         /// </summary>
-        private void GetCurrencyConversionFactorError(object sender, GenericEventArgs1<string> e)
+        private void GetCurrencyConversionFactorError(object sender, GenericEventArgs<string> e)
         {
             if (OnGetCurrencyConversionFactorError != null)
             {

@@ -14,13 +14,13 @@ namespace NordaVel.NetworkInterface
 		/// Every relay below follows this pattern. When adding one, keep the local copy, the null
 		/// test and the call together.
 		/// </summary>
-		private void NotifyInAppSuccess(object sender, libjingleCSharp.Source.talk_base.TalkEventArgs.GenericEventArgs1<ServerResponseData> e)
+		private void NotifyInAppSuccess(object sender, libjingleCSharp.Source.talk_base.TalkEventArgs.GenericEventArgs<ServerResponseData> e)
 		{
 			// The delegate is copied to a local before the null test so that the test and the call
 			// use the same invocation list. If the event field were read twice, the last
 			// subscriber could unsubscribe on another thread in between, and the call would throw.
 			// Delegates are immutable, so the local copy is a fixed snapshot.
-			EventHandler<libjingleCSharp.Source.talk_base.TalkEventArgs.GenericEventArgs1<ServerResponseData>> handler = this.OnNotifyInAppSuccess;
+			EventHandler<libjingleCSharp.Source.talk_base.TalkEventArgs.GenericEventArgs<ServerResponseData>> handler = this.OnNotifyInAppSuccess;
 			// The sender is replaced with this, so every subscriber sees this client as the
 			// source, not the object that raised the reply. With no subscribers, the reply is
 			// dropped without trace. Handlers run synchronously in subscription order. If one
@@ -29,20 +29,20 @@ namespace NordaVel.NetworkInterface
 		}
 		
 		
-		private void NotifyInAppError(object sender, libjingleCSharp.Source.talk_base.TalkEventArgs.GenericEventArgs1<ServerResponseData> e)
+		private void NotifyInAppError(object sender, libjingleCSharp.Source.talk_base.TalkEventArgs.GenericEventArgs<ServerResponseData> e)
 		{
-			EventHandler<libjingleCSharp.Source.talk_base.TalkEventArgs.GenericEventArgs1<ServerResponseData>> handler = this.OnNotifyInAppError;
+			EventHandler<libjingleCSharp.Source.talk_base.TalkEventArgs.GenericEventArgs<ServerResponseData>> handler = this.OnNotifyInAppError;
 			if (null != handler) { handler(this, e); }
 		}
 		
-		private void SaveAttackDataSuccess(object sender, libjingleCSharp.Source.talk_base.TalkEventArgs.GenericEventArgs1<ServerResponseData> e)
+		private void SaveAttackDataSuccess(object sender, libjingleCSharp.Source.talk_base.TalkEventArgs.GenericEventArgs<ServerResponseData> e)
 		{
-			EventHandler<libjingleCSharp.Source.talk_base.TalkEventArgs.GenericEventArgs1<ServerResponseData>> handler = this.OnSaveAttackDataSuccess;
+			EventHandler<libjingleCSharp.Source.talk_base.TalkEventArgs.GenericEventArgs<ServerResponseData>> handler = this.OnSaveAttackDataSuccess;
 			if (null != handler) { handler(this, e); }
 		}
-		private void SaveAttackDataError(object sender, libjingleCSharp.Source.talk_base.TalkEventArgs.GenericEventArgs1<ServerResponseData> e)
+		private void SaveAttackDataError(object sender, libjingleCSharp.Source.talk_base.TalkEventArgs.GenericEventArgs<ServerResponseData> e)
 		{
-			EventHandler<libjingleCSharp.Source.talk_base.TalkEventArgs.GenericEventArgs1<ServerResponseData>> handler = this.OnSaveAttackDataError;
+			EventHandler<libjingleCSharp.Source.talk_base.TalkEventArgs.GenericEventArgs<ServerResponseData>> handler = this.OnSaveAttackDataError;
 			if (null != handler) { handler(this, e); }
 		}
 		
@@ -56,33 +56,33 @@ namespace NordaVel.NetworkInterface
 			// Here e is forwarded unchanged, unlike in the connectivity error relay.
 			if (null != handler) { handler(this, e); }
 		}
-		private void SetForestStatusError(object sender, libjingleCSharp.Source.talk_base.TalkEventArgs.GenericEventArgs1<string> e)
+		private void SetForestStatusError(object sender, libjingleCSharp.Source.talk_base.TalkEventArgs.GenericEventArgs<string> e)
 		{
-			EventHandler<libjingleCSharp.Source.talk_base.TalkEventArgs.GenericEventArgs1<string>> handler = this.OnSetForestStatusError;
+			EventHandler<libjingleCSharp.Source.talk_base.TalkEventArgs.GenericEventArgs<string>> handler = this.OnSetForestStatusError;
 			if (null != handler) { handler(this, e); }
 		}
 		
 		
 		
-		private void GetForestStatusSuccess(object sender, libjingleCSharp.Source.talk_base.TalkEventArgs.GenericEventArgs1<ServerResponseData> e)
+		private void GetForestStatusSuccess(object sender, libjingleCSharp.Source.talk_base.TalkEventArgs.GenericEventArgs<ServerResponseData> e)
 		{
-			EventHandler<libjingleCSharp.Source.talk_base.TalkEventArgs.GenericEventArgs1<ServerResponseData>> handler = this.OnGetForestStatusSuccess;
+			EventHandler<libjingleCSharp.Source.talk_base.TalkEventArgs.GenericEventArgs<ServerResponseData>> handler = this.OnGetForestStatusSuccess;
 			if (null != handler) { handler(this, e); }
 		}
-		private void GetForestStatusError(object sender, libjingleCSharp.Source.talk_base.TalkEventArgs.GenericEventArgs1<ServerResponseData> e)
+		private void GetForestStatusError(object sender, libjingleCSharp.Source.talk_base.TalkEventArgs.GenericEventArgs<ServerResponseData> e)
 		{
-			EventHandler<libjingleCSharp.Source.talk_base.TalkEventArgs.GenericEventArgs1<ServerResponseData>> handler = this.OnGetForestStatusError;
+			EventHandler<libjingleCSharp.Source.talk_base.TalkEventArgs.GenericEventArgs<ServerResponseData>> handler = this.OnGetForestStatusError;
 			if (null != handler) { handler(this, e); }
 		}
 		
-		private void BuyResourceByCoinSuccess(object sender, libjingleCSharp.Source.talk_base.TalkEventArgs.GenericEventArgs1<ServerResponseData> e)
+		private void BuyResourceByCoinSuccess(object sender, libjingleCSharp.Source.talk_base.TalkEventArgs.GenericEventArgs<ServerResponseData> e)
 		{
-			EventHandler<libjingleCSharp.Source.talk_base.TalkEventArgs.GenericEventArgs1<ServerResponseData>> handler = this.OnBuyResourceByCoinSuccess;
+			EventHandler<libjingleCSharp.Source.talk_base.TalkEventArgs.GenericEventArgs<ServerResponseData>> handler = this.OnBuyResourceByCoinSuccess;
 			if (null != handler) { handler(this, e); }
 		}
-		private void BuyResourceByCoinError(object sender, libjingleCSharp.Source.talk_base.TalkEventArgs.GenericEventArgs1<ServerResponseData> e)
+		private void BuyResourceByCoinError(object sender, libjingleCSharp.Source.talk_base.TalkEventArgs.GenericEventArgs<ServerResponseData> e)
 		{
-			EventHandler<libjingleCSharp.Source.talk_base.TalkEventArgs.GenericEventArgs1<ServerResponseData>> handler = this.OnBuyResourceByCoinError;
+			EventHandler<libjingleCSharp.Source.talk_base.TalkEventArgs.GenericEventArgs<ServerResponseData>> handler = this.OnBuyResourceByCoinError;
 			if (null != handler) { handler(this, e); }
 		}
 		
@@ -90,14 +90,14 @@ namespace NordaVel.NetworkInterface
 		/// Success adds a Dictionary&lt;string, int&gt; beside the reply, but the error side
 		/// carries only the reply. Handlers for the two outcomes take different argument types.
 		/// </summary>
-		private void CheckFbLoginSuccess(object sender, libjingleCSharp.Source.talk_base.TalkEventArgs.GenericEventArgs2<ServerResponseData,Dictionary<string, int>> e)
+		private void CheckFbLoginSuccess(object sender, libjingleCSharp.Source.talk_base.TalkEventArgs.GenericEventArgs<ServerResponseData,Dictionary<string, int>> e)
 		{
-			EventHandler<libjingleCSharp.Source.talk_base.TalkEventArgs.GenericEventArgs2<ServerResponseData,Dictionary<string, int>>> handler = this.OnCheckFbLoginSuccess;
+			EventHandler<libjingleCSharp.Source.talk_base.TalkEventArgs.GenericEventArgs<ServerResponseData,Dictionary<string, int>>> handler = this.OnCheckFbLoginSuccess;
 			if (null != handler) { handler(this, e); }
 		}
-		private void CheckFbLoginError(object sender, libjingleCSharp.Source.talk_base.TalkEventArgs.GenericEventArgs1<ServerResponseData> e)
+		private void CheckFbLoginError(object sender, libjingleCSharp.Source.talk_base.TalkEventArgs.GenericEventArgs<ServerResponseData> e)
 		{
-			EventHandler<libjingleCSharp.Source.talk_base.TalkEventArgs.GenericEventArgs1<ServerResponseData>> handler = this.OnCheckFbLoginError;
+			EventHandler<libjingleCSharp.Source.talk_base.TalkEventArgs.GenericEventArgs<ServerResponseData>> handler = this.OnCheckFbLoginError;
 			if (null != handler) { handler(this, e); }
 		}
 		
@@ -105,14 +105,14 @@ namespace NordaVel.NetworkInterface
 		/// Both gift outcomes carry the same pair of a reply and a long, so success and error
 		/// handlers receive identical argument shapes.
 		/// </summary>
-		private void SendGiftSuccess(object sender, libjingleCSharp.Source.talk_base.TalkEventArgs.GenericEventArgs2<ServerResponseData,long> e)
+		private void SendGiftSuccess(object sender, libjingleCSharp.Source.talk_base.TalkEventArgs.GenericEventArgs<ServerResponseData,long> e)
 		{
-			EventHandler<libjingleCSharp.Source.talk_base.TalkEventArgs.GenericEventArgs2<ServerResponseData,long>> handler = this.OnSendGiftSuccess;
+			EventHandler<libjingleCSharp.Source.talk_base.TalkEventArgs.GenericEventArgs<ServerResponseData,long>> handler = this.OnSendGiftSuccess;
 			if (null != handler) { handler(this, e); }
 		}
-		private void SendGiftError(object sender, libjingleCSharp.Source.talk_base.TalkEventArgs.GenericEventArgs2<ServerResponseData,long> e)
+		private void SendGiftError(object sender, libjingleCSharp.Source.talk_base.TalkEventArgs.GenericEventArgs<ServerResponseData,long> e)
 		{
-			EventHandler<libjingleCSharp.Source.talk_base.TalkEventArgs.GenericEventArgs2<ServerResponseData,long>> handler = this.OnSendGiftError;
+			EventHandler<libjingleCSharp.Source.talk_base.TalkEventArgs.GenericEventArgs<ServerResponseData,long>> handler = this.OnSendGiftError;
 			if (null != handler) { handler(this, e); }
 		}	
 
@@ -120,69 +120,69 @@ namespace NordaVel.NetworkInterface
 		/// Clan invite replies travel as a plain string on both outcomes, not as
 		/// ServerResponseData.
 		/// </summary>
-		private void SendSanghInviteSuccess(object sender, libjingleCSharp.Source.talk_base.TalkEventArgs.GenericEventArgs1<string> e)
+		private void SendSanghInviteSuccess(object sender, libjingleCSharp.Source.talk_base.TalkEventArgs.GenericEventArgs<string> e)
 		{
-			EventHandler<libjingleCSharp.Source.talk_base.TalkEventArgs.GenericEventArgs1<string>> handler = this.OnSendSanghInviteSuccess;
+			EventHandler<libjingleCSharp.Source.talk_base.TalkEventArgs.GenericEventArgs<string>> handler = this.OnSendSanghInviteSuccess;
 			if (null != handler) { handler(this, e); }
 		}
-		private void SendSanghInviteError(object sender, libjingleCSharp.Source.talk_base.TalkEventArgs.GenericEventArgs1<string> e)
+		private void SendSanghInviteError(object sender, libjingleCSharp.Source.talk_base.TalkEventArgs.GenericEventArgs<string> e)
 		{
-			EventHandler<libjingleCSharp.Source.talk_base.TalkEventArgs.GenericEventArgs1<string>> handler = this.OnSendSanghInviteError;
+			EventHandler<libjingleCSharp.Source.talk_base.TalkEventArgs.GenericEventArgs<string>> handler = this.OnSendSanghInviteError;
 			if (null != handler) { handler(this, e); }
 		}	
 		
-		private void RequestGiftSuccess(object sender, libjingleCSharp.Source.talk_base.TalkEventArgs.GenericEventArgs1<ServerResponseData> e)
+		private void RequestGiftSuccess(object sender, libjingleCSharp.Source.talk_base.TalkEventArgs.GenericEventArgs<ServerResponseData> e)
 		{
-			EventHandler<libjingleCSharp.Source.talk_base.TalkEventArgs.GenericEventArgs1<ServerResponseData>> handler = this.OnRequestGiftSuccess;
+			EventHandler<libjingleCSharp.Source.talk_base.TalkEventArgs.GenericEventArgs<ServerResponseData>> handler = this.OnRequestGiftSuccess;
 			if (null != handler) { handler(this, e); }
 		}
-		private void RequestGiftError(object sender, libjingleCSharp.Source.talk_base.TalkEventArgs.GenericEventArgs1<ServerResponseData> e)
+		private void RequestGiftError(object sender, libjingleCSharp.Source.talk_base.TalkEventArgs.GenericEventArgs<ServerResponseData> e)
 		{
-			EventHandler<libjingleCSharp.Source.talk_base.TalkEventArgs.GenericEventArgs1<ServerResponseData>> handler = this.OnRequestGiftError;
+			EventHandler<libjingleCSharp.Source.talk_base.TalkEventArgs.GenericEventArgs<ServerResponseData>> handler = this.OnRequestGiftError;
 			if (null != handler) { handler(this, e); }
 		}	
 		
-		private void GetLeaderBoardDetailsSuccess(object sender, libjingleCSharp.Source.talk_base.TalkEventArgs.GenericEventArgs1<ServerResponseData> e)
+		private void GetLeaderBoardDetailsSuccess(object sender, libjingleCSharp.Source.talk_base.TalkEventArgs.GenericEventArgs<ServerResponseData> e)
 		{
-			EventHandler<libjingleCSharp.Source.talk_base.TalkEventArgs.GenericEventArgs1<ServerResponseData>> handler = this.OnGetLeaderBoardDetailsSuccess;
+			EventHandler<libjingleCSharp.Source.talk_base.TalkEventArgs.GenericEventArgs<ServerResponseData>> handler = this.OnGetLeaderBoardDetailsSuccess;
 			if (null != handler) { handler(this, e); }
 		}
-		private void GetLeaderBoardDetailsError(object sender, libjingleCSharp.Source.talk_base.TalkEventArgs.GenericEventArgs1<ServerResponseData> e)
+		private void GetLeaderBoardDetailsError(object sender, libjingleCSharp.Source.talk_base.TalkEventArgs.GenericEventArgs<ServerResponseData> e)
 		{
-			EventHandler<libjingleCSharp.Source.talk_base.TalkEventArgs.GenericEventArgs1<ServerResponseData>> handler = this.OnGetLeaderBoardDetailsError;
+			EventHandler<libjingleCSharp.Source.talk_base.TalkEventArgs.GenericEventArgs<ServerResponseData>> handler = this.OnGetLeaderBoardDetailsError;
 			if (null != handler) { handler(this, e); }
 		}	
 		
-		private void SaveLootSuccess(object sender, libjingleCSharp.Source.talk_base.TalkEventArgs.GenericEventArgs1<ServerResponseData> e)
+		private void SaveLootSuccess(object sender, libjingleCSharp.Source.talk_base.TalkEventArgs.GenericEventArgs<ServerResponseData> e)
 		{
-			EventHandler<libjingleCSharp.Source.talk_base.TalkEventArgs.GenericEventArgs1<ServerResponseData>> handler = this.OnSaveLootSuccess;
+			EventHandler<libjingleCSharp.Source.talk_base.TalkEventArgs.GenericEventArgs<ServerResponseData>> handler = this.OnSaveLootSuccess;
 			if (null != handler) { handler(this, e); }
 		}
-		private void SaveLootError(object sender, libjingleCSharp.Source.talk_base.TalkEventArgs.GenericEventArgs1<ServerResponseData> e)
+		private void SaveLootError(object sender, libjingleCSharp.Source.talk_base.TalkEventArgs.GenericEventArgs<ServerResponseData> e)
 		{
-			EventHandler<libjingleCSharp.Source.talk_base.TalkEventArgs.GenericEventArgs1<ServerResponseData>> handler = this.OnSaveLootError;
+			EventHandler<libjingleCSharp.Source.talk_base.TalkEventArgs.GenericEventArgs<ServerResponseData>> handler = this.OnSaveLootError;
 			if (null != handler) { handler(this, e); }
 		}	
 		
-		private void GetNewOpponentSuccess(object sender, libjingleCSharp.Source.talk_base.TalkEventArgs.GenericEventArgs1<ServerResponseData> e)
+		private void GetNewOpponentSuccess(object sender, libjingleCSharp.Source.talk_base.TalkEventArgs.GenericEventArgs<ServerResponseData> e)
 		{
-			EventHandler<libjingleCSharp.Source.talk_base.TalkEventArgs.GenericEventArgs1<ServerResponseData>> handler = this.OnGetNewOpponentSuccess;
+			EventHandler<libjingleCSharp.Source.talk_base.TalkEventArgs.GenericEventArgs<ServerResponseData>> handler = this.OnGetNewOpponentSuccess;
 			if (null != handler) { handler(this, e); }
 		}
-		private void GetNewOpponentError(object sender, libjingleCSharp.Source.talk_base.TalkEventArgs.GenericEventArgs1<ServerResponseData> e)
+		private void GetNewOpponentError(object sender, libjingleCSharp.Source.talk_base.TalkEventArgs.GenericEventArgs<ServerResponseData> e)
 		{
-			EventHandler<libjingleCSharp.Source.talk_base.TalkEventArgs.GenericEventArgs1<ServerResponseData>> handler = this.OnGetNewOpponentError;
+			EventHandler<libjingleCSharp.Source.talk_base.TalkEventArgs.GenericEventArgs<ServerResponseData>> handler = this.OnGetNewOpponentError;
 			if (null != handler) { handler(this, e); }
 		}		
 		
-		private void RebuildArmySuccess(object sender, libjingleCSharp.Source.talk_base.TalkEventArgs.GenericEventArgs1<ServerResponseData> e)
+		private void RebuildArmySuccess(object sender, libjingleCSharp.Source.talk_base.TalkEventArgs.GenericEventArgs<ServerResponseData> e)
 		{
-			EventHandler<libjingleCSharp.Source.talk_base.TalkEventArgs.GenericEventArgs1<ServerResponseData>> handler = this.OnRebuildArmySuccess;
+			EventHandler<libjingleCSharp.Source.talk_base.TalkEventArgs.GenericEventArgs<ServerResponseData>> handler = this.OnRebuildArmySuccess;
 			if (null != handler) { handler(this, e); }
 		}
-		private void RebuildArmyError(object sender, libjingleCSharp.Source.talk_base.TalkEventArgs.GenericEventArgs1<ServerResponseData> e)
+		private void RebuildArmyError(object sender, libjingleCSharp.Source.talk_base.TalkEventArgs.GenericEventArgs<ServerResponseData> e)
 		{
-			EventHandler<libjingleCSharp.Source.talk_base.TalkEventArgs.GenericEventArgs1<ServerResponseData>> handler = this.OnRebuildArmyError;
+			EventHandler<libjingleCSharp.Source.talk_base.TalkEventArgs.GenericEventArgs<ServerResponseData>> handler = this.OnRebuildArmyError;
 			if (null != handler) { handler(this, e); }
 		}	
 		
@@ -190,20 +190,20 @@ namespace NordaVel.NetworkInterface
 		/// Sync and connectivity success pass a string rather than ServerResponseData, so handlers
 		/// must parse any structure themselves.
 		/// </summary>
-		private void CheckSyncSuccess(object sender, libjingleCSharp.Source.talk_base.TalkEventArgs.GenericEventArgs1<string> e)
+		private void CheckSyncSuccess(object sender, libjingleCSharp.Source.talk_base.TalkEventArgs.GenericEventArgs<string> e)
 		{
-			EventHandler<libjingleCSharp.Source.talk_base.TalkEventArgs.GenericEventArgs1<string>> handler = this.OnCheckSyncSuccess;
+			EventHandler<libjingleCSharp.Source.talk_base.TalkEventArgs.GenericEventArgs<string>> handler = this.OnCheckSyncSuccess;
 			if (null != handler) { handler(this, e); }
 		}
-		private void CheckSyncError(object sender, libjingleCSharp.Source.talk_base.TalkEventArgs.GenericEventArgs1<string> e)
+		private void CheckSyncError(object sender, libjingleCSharp.Source.talk_base.TalkEventArgs.GenericEventArgs<string> e)
 		{
-			EventHandler<libjingleCSharp.Source.talk_base.TalkEventArgs.GenericEventArgs1<string>> handler = this.OnCheckSyncError;
+			EventHandler<libjingleCSharp.Source.talk_base.TalkEventArgs.GenericEventArgs<string>> handler = this.OnCheckSyncError;
 			if (null != handler) { handler(this, e); }
 		}	
 		
-		private void CheckConnectivtySuccess(object sender, libjingleCSharp.Source.talk_base.TalkEventArgs.GenericEventArgs1<string> e)
+		private void CheckConnectivtySuccess(object sender, libjingleCSharp.Source.talk_base.TalkEventArgs.GenericEventArgs<string> e)
 		{
-			EventHandler<libjingleCSharp.Source.talk_base.TalkEventArgs.GenericEventArgs1<string>> handler = this.OnCheckConnectivtySuccess;
+			EventHandler<libjingleCSharp.Source.talk_base.TalkEventArgs.GenericEventArgs<string>> handler = this.OnCheckConnectivtySuccess;
 			if (null != handler) { handler(this, e); }
 		}
 		private void CheckConnectivityError(object sender, EventArgs e)
@@ -223,25 +223,25 @@ namespace NordaVel.NetworkInterface
 		/// Success delivers SangathanData, while failure delivers only a string. The two handlers
 		/// take different argument types.
 		/// </summary>
-		private void ResetTroopRequestTimerSuccess(object sender, libjingleCSharp.Source.talk_base.TalkEventArgs.GenericEventArgs1<SangathanData> e)
+		private void ResetTroopRequestTimerSuccess(object sender, libjingleCSharp.Source.talk_base.TalkEventArgs.GenericEventArgs<SangathanData> e)
 		{
-			EventHandler<libjingleCSharp.Source.talk_base.TalkEventArgs.GenericEventArgs1<SangathanData>> handler = this.OnResetTroopRequestTimerSuccess;
+			EventHandler<libjingleCSharp.Source.talk_base.TalkEventArgs.GenericEventArgs<SangathanData>> handler = this.OnResetTroopRequestTimerSuccess;
 			if (null != handler) { handler(this, e); }
 		}
-		private void ResetTroopRequestTimerError(object sender, libjingleCSharp.Source.talk_base.TalkEventArgs.GenericEventArgs1<string> e)
+		private void ResetTroopRequestTimerError(object sender, libjingleCSharp.Source.talk_base.TalkEventArgs.GenericEventArgs<string> e)
 		{
-			EventHandler<libjingleCSharp.Source.talk_base.TalkEventArgs.GenericEventArgs1<string>> handler = this.OnResetTroopRequestTimerError;
+			EventHandler<libjingleCSharp.Source.talk_base.TalkEventArgs.GenericEventArgs<string>> handler = this.OnResetTroopRequestTimerError;
 			if (null != handler) { handler(this, e); }
 		}
 		
-		private void UnlockMultiplayerSuccess(object sender, libjingleCSharp.Source.talk_base.TalkEventArgs.GenericEventArgs1<ServerResponseData> e)
+		private void UnlockMultiplayerSuccess(object sender, libjingleCSharp.Source.talk_base.TalkEventArgs.GenericEventArgs<ServerResponseData> e)
 		{
-			EventHandler<libjingleCSharp.Source.talk_base.TalkEventArgs.GenericEventArgs1<ServerResponseData>> handler = this.OnUnlockMultiplayerSuccess;
+			EventHandler<libjingleCSharp.Source.talk_base.TalkEventArgs.GenericEventArgs<ServerResponseData>> handler = this.OnUnlockMultiplayerSuccess;
 			if (null != handler) { handler(this, e); }
 		}
-		private void UnlockMultiplayerError(object sender, libjingleCSharp.Source.talk_base.TalkEventArgs.GenericEventArgs1<ServerResponseData> e)
+		private void UnlockMultiplayerError(object sender, libjingleCSharp.Source.talk_base.TalkEventArgs.GenericEventArgs<ServerResponseData> e)
 		{
-			EventHandler<libjingleCSharp.Source.talk_base.TalkEventArgs.GenericEventArgs1<ServerResponseData>> handler = this.OnUnlockMultiplayerError;
+			EventHandler<libjingleCSharp.Source.talk_base.TalkEventArgs.GenericEventArgs<ServerResponseData>> handler = this.OnUnlockMultiplayerError;
 			if (null != handler) { handler(this, e); }
 		}				
 	}

@@ -18,7 +18,7 @@ namespace NordaVel.Utils
 		private int _timeOutPeriod;
 		private bool connectionCheck = false;
 
-		public EventHandler<TalkEventArgs.GenericEventArgs1<bool>> coneectivityStat;
+		public EventHandler<TalkEventArgs.GenericEventArgs<bool>> coneectivityStat;
 		
 		public CheckConnectivity()
 		{
@@ -85,7 +85,7 @@ namespace NordaVel.Utils
             //Dispatch the event
 			Debug.LogError("inside MonitorConnectivity Method. After Check Before Handler.>>>>>>");
 			var handler = coneectivityStat;
-			if (handler != null) handler(this, new TalkEventArgs.GenericEventArgs1<bool>( _nowConnected));
+			if (handler != null) handler(this, new TalkEventArgs.GenericEventArgs<bool>( _nowConnected));
 			
 			Debug.LogError("inside MonitorConnectivity Method. After Check After Handler.>>>>>>");
 			
