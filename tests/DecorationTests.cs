@@ -5,7 +5,7 @@ using Xunit;
 public class DecorationTests : Scene
 {
     [Fact]
-    public void DecorationsJob()
+    public void ParsedDecorationsStandOnTheirTiles()
     {
         LoadVillage();
         List<BuildingObjectData> decorations = DecorationManager.parseDecorationDictionary(new List<object> { "100,1,5,6", "105,2,7,8" });

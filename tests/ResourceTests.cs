@@ -32,7 +32,7 @@ public class ResourceTests : Scene
     }
 
     [Fact]
-    public void ResourcesAndCoinsJob()
+    public void ResourcesAndCoinsAreStoredShownAndSpent()
     {
         ResourceManager manager = LoadStockedVillage();
         Assert.Equal(new[] { "1500", "1100", "300" }, Labels(HUD.instance.resourceLabels));
@@ -117,7 +117,7 @@ public class ResourceTests : Scene
     [InlineData(3, "1500,1100,300", 5000, 1000, 1500, 1100, 300)]
     [InlineData(1, "120,,45", 1000, 0, 120, 0, 45)]
     [InlineData(2, "0", 2500, 500, 0, 0, 0)]
-    public void TownHallStorageJob(int level, string saved, int capacity, int hayCapacity, int wood, int flour, int hay)
+    public void TownHallCapacityComesFromItsLevelAndItsStockFromItsSavedData(int level, string saved, int capacity, int hayCapacity, int wood, int flour, int hay)
     {
         GameObject building = new GameObject("TownHall");
         BuildingController controller = building.AddComponent<BuildingController>();
@@ -140,7 +140,7 @@ public class ResourceTests : Scene
     }
 
     [Fact]
-    public void BattleLootJob()
+    public void BattleLootComesFromStoragesAndGeneratorsAndIsSaved()
     {
         ResourceManager manager = LoadStockedVillage();
         StartAttack();

@@ -25,7 +25,7 @@ public class TrapTests : Scene
     }
 
     [Fact]
-    public void TrapJob()
+    public void AirMineStandsArmedAndStrikesUnitsOnly()
     {
         AirMine trap = LoadTrap();
         BuildingController building = trap.buildingController;
@@ -55,7 +55,7 @@ public class TrapTests : Scene
     }
 
     [Fact]
-    public void TrapCreatureFlightJob()
+    public void TrapCreatureFliesBetweenNearbyTiles()
     {
         AirMine trap = LoadTrap();
         CharacterProjectileStraight bird = trap.ranMot.projectileStraight;

@@ -29,7 +29,7 @@ public class VillageTapTests : Scene
     }
 
     [Fact]
-    public void CollectAllJob()
+    public void CollectAllMovesTheGeneratorsStockIntoTheStorages()
     {
         CallOutManager manager = LoadCallOuts();
         BuildingController woodGenerator = Building(BuildingsID.WoodGenerator);
@@ -58,7 +58,7 @@ public class VillageTapTests : Scene
     }
 
     [Fact]
-    public void VillageTapJob()
+    public void ATapSelectsTheBuildingOnItsTile()
     {
         LoadVillage();
         BuildingController townHall = Building(BuildingsID.kMillitaryHeadquartor);
