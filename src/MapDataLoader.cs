@@ -59,9 +59,6 @@ public class MapDataLoader : MapDataLoaderBase
 
         Debug.LogError("================ handleLoggingSuccess");
         deviceId = e.data_;
-        if (TutorialController.Instance == null)
-        {
-        }
     }
 
     public void startTheLoading()
@@ -145,33 +142,33 @@ public class MapDataLoader : MapDataLoaderBase
 
         // All three requests share the map URL and an empty form, and are told apart only by their
         // EData type. None of them has an error handler.
-        var jobRequest2 = new ServerRequestData(Singleton<SceneLoader>.Instance.firstLoad ? ServerCallType.Sync : ServerCallType.Async,
+        var dailyGiftRequest = new ServerRequestData(Singleton<SceneLoader>.Instance.firstLoad ? ServerCallType.Sync : ServerCallType.Async,
                 getURLToLoad(), getOtherMapLoadRequestForm(), onResponseDailyGift, true,
                 Singleton<SceneLoader>.Instance.firstLoad ? ServerCallPriority.Normal : ServerCallPriority.Low,null);
 
-        ServerConnector.wwwAsync(jobRequest2, getOtherMapEData(NordaVel.Structs.EType.DailyGifts));
+        ServerConnector.wwwAsync(dailyGiftRequest, getOtherMapEData(NordaVel.Structs.EType.DailyGifts));
 
 
-        var jobRequest1 = new ServerRequestData(Singleton<SceneLoader>.Instance.firstLoad ? ServerCallType.Sync : ServerCallType.Async,
+        var fightingLogsRequest = new ServerRequestData(Singleton<SceneLoader>.Instance.firstLoad ? ServerCallType.Sync : ServerCallType.Async,
                 getURLToLoad(), getOtherMapLoadRequestForm(), onResponseFightingLogs, true,
                 Singleton<SceneLoader>.Instance.firstLoad ? ServerCallPriority.Normal : ServerCallPriority.Low,null);
 
-        ServerConnector.wwwAsync(jobRequest1, getOtherMapEData(NordaVel.Structs.EType.FightingLogs));
+        ServerConnector.wwwAsync(fightingLogsRequest, getOtherMapEData(NordaVel.Structs.EType.FightingLogs));
 
         
 
-        var jobRequest = new ServerRequestData(Singleton<SceneLoader>.Instance.firstLoad ? ServerCallType.Sync : ServerCallType.Async,
+        var singlePlayerMapRequest = new ServerRequestData(Singleton<SceneLoader>.Instance.firstLoad ? ServerCallType.Sync : ServerCallType.Async,
                 getURLToLoad(), getOtherMapLoadRequestForm(), onResponseSinglePlayerMap, true,
                 Singleton<SceneLoader>.Instance.firstLoad ? ServerCallPriority.Normal : ServerCallPriority.Low,null);
-        ServerConnector.wwwAsync(jobRequest, getOtherMapEData(NordaVel.Structs.EType.SinglePlayerMap));
+        ServerConnector.wwwAsync(singlePlayerMapRequest, getOtherMapEData(NordaVel.Structs.EType.SinglePlayerMap));
 
     }
 	public void CallSinglePlayerMap()
 	{
-		var jobRequest = new ServerRequestData(Singleton<SceneLoader>.Instance.firstLoad ? ServerCallType.Sync : ServerCallType.Async,
+		var singlePlayerMapRequest = new ServerRequestData(Singleton<SceneLoader>.Instance.firstLoad ? ServerCallType.Sync : ServerCallType.Async,
                 getURLToLoad(), getOtherMapLoadRequestForm(), onResponseSinglePlayerMap, true,
                 Singleton<SceneLoader>.Instance.firstLoad ? ServerCallPriority.Normal : ServerCallPriority.Low,null);
-        ServerConnector.wwwAsync(jobRequest, getOtherMapEData(NordaVel.Structs.EType.SinglePlayerMap));
+        ServerConnector.wwwAsync(singlePlayerMapRequest, getOtherMapEData(NordaVel.Structs.EType.SinglePlayerMap));
 
 	}
     protected virtual string getURLToLoad()
@@ -240,9 +237,9 @@ public class MapDataLoader : MapDataLoaderBase
         MainApp.m_mainApp.SetUserCanInitiateSaveCall(true);
         Debug.LogError("response code=" + data.responseCode + " load data is =");
         Debug.LogError(data.responseData.ToString());
-        string data1 = (string)data.responseData;
-        MainApp.m_mainApp.WriteDataToFile("Load", data1, false, false);
-        Dictionary<string, object> MetaData = data1.DictionaryFromJson();
+        string responseText = (string)data.responseData;
+        MainApp.m_mainApp.WriteDataToFile("Load", responseText, false, false);
+        Dictionary<string, object> MetaData = responseText.DictionaryFromJson();
         // The keys are handled as exclusive cases. Only "data" loads the village. A response with
         // none of the three keys does nothing beyond being saved and logged.
         if (MetaData.ContainsKey("data"))
@@ -265,7 +262,7 @@ public class MapDataLoader : MapDataLoaderBase
         else if (MetaData.ContainsKey("underAttack"))
         {
             Dictionary<string, object> myData = (Dictionary<string, object>)MetaData["underAttack"];
-            string userId = (string)myData["userId"].ToString();
+            string userId = myData["userId"].ToString();
             int lockTime = int.Parse(myData["lock"].ToString());
             CurrentAttackScript.CreateCurrentAttackScreen(lockTime, userId);
         }
@@ -276,7 +273,7 @@ public class MapDataLoader : MapDataLoaderBase
   
     private WWWForm getOtherMapLoadRequestForm()
     {
-        return new WWWForm(); ;
+        return new WWWForm();
     }
 
     private NordaVel.Structs.EData getOtherMapEData(NordaVel.Structs.EType argType)
@@ -381,7 +378,7 @@ public class MapDataLoader : MapDataLoaderBase
             ServerGameObjectsCreator serverCreator = gameObject.GetComponent<ServerGameObjectsCreator>();
             if (serverCreator == null)
             {
-                serverCreator = (ServerGameObjectsCreator)gameObject.AddComponent<ServerGameObjectsCreator>();
+                serverCreator = gameObject.AddComponent<ServerGameObjectsCreator>();
             }
             serverCreator.startCreating(CreateAttackBuildings());
             Debug.LogError("OnLoadComplete Assign");
@@ -446,11 +443,11 @@ public class MapDataLoader : MapDataLoaderBase
 
     public static int getTownhallLevel()
     {
-        // The first building in category 0 takes priority. After that comes the server's main
+        // The first town hall on the map takes priority. After that comes the server's main
         // object level if it is positive, and otherwise 1.
-        if (Singleton<BuildingManager>.Instance != null && Singleton<BuildingManager>.Instance.buildings[0].Count > 0)
+        if (Singleton<BuildingManager>.Instance != null && Singleton<BuildingManager>.Instance.buildings[(int)BuildingsID.kMillitaryHeadquartor].Count > 0)
         {
-            return Singleton<BuildingManager>.Instance.buildings[0][0].baseProperty.level;
+            return Singleton<BuildingManager>.Instance.buildings[(int)BuildingsID.kMillitaryHeadquartor][0].baseProperty.level;
         }
         if (getInstance().serverDataComplete.mainObjectLevel > 0)
         {
@@ -505,9 +502,9 @@ public class MapDataLoader : MapDataLoaderBase
                 List<object> Pds = (List<object>)myData["pds"];
                 for (int i = 0; i < Pds.Count; i++)
                 {
-                    AchievementData ado = new AchievementData();
-                    ado.initWithString((AchievementsEvents)(i + 2), Pds[i].ToString());
-                    serverDataComplete.serverUserProfileData_s.allAchievementData.Add(ado);
+                    AchievementData achievement = new AchievementData();
+                    achievement.initWithString((AchievementsEvents)(i + 2), Pds[i].ToString());
+                    serverDataComplete.serverUserProfileData_s.allAchievementData.Add(achievement);
                 }
             }
         }
@@ -558,9 +555,9 @@ public class MapDataLoader : MapDataLoaderBase
     public virtual void ParseAfterClaimedAchievementData(NordaVel.Structs.MelvizoAchievementData data,NordaVel.Structs.MelvizoBuildingData bdata)
     {
         int index = data.id;
-        AchievementData ado = new AchievementData();
-        ado.initWithString((AchievementsEvents)(index + 1), data.pds);
-        serverDataComplete.serverUserProfileData_s.allAchievementData[index - 1] = ado;
+        AchievementData achievement = new AchievementData();
+        achievement.initWithString((AchievementsEvents)(index + 1), data.pds);
+        serverDataComplete.serverUserProfileData_s.allAchievementData[index - 1] = achievement;
         if (bdata != null)
         {
             if (bdata.action != null)
@@ -585,11 +582,11 @@ public class MapDataLoader : MapDataLoaderBase
     {
         string giftsStaticData = (string)MetaData["dayGift"];
         Debug.LogError(giftsStaticData);
-        WeeklyGiftData WGDa = new WeeklyGiftData();
+        WeeklyGiftData weeklyGiftData = new WeeklyGiftData();
         // Cached gift data is replaced only when the new data parses successfully.
-        if (WGDa.initWithData(giftsStaticData))
+        if (weeklyGiftData.initWithData(giftsStaticData))
         {
-            DataManager.getInstance().giftsStaticData = WGDa;
+            DataManager.getInstance().giftsStaticData = weeklyGiftData;
 
     }
         List<object> userGift = (List<object>)MetaData["userGift"];
@@ -619,10 +616,10 @@ public class MapDataLoader : MapDataLoaderBase
             // Every entry must be a list, because the foreach cast throws on anything else.
             foreach (List<object> data in attackData)
             {
-                ReportData rda = new ReportData();
-                if (rda.initWithList(data))
+                ReportData report = new ReportData();
+                if (report.initWithList(data))
                 {
-                    serverDataComplete.serverMetaData_s.attackReport.Add(rda);
+                    serverDataComplete.serverMetaData_s.attackReport.Add(report);
                 }
             }
             if (Singleton<SceneLoader>.Instance.myCurrentScene == CurrentScene.VillageScene)
@@ -631,28 +628,28 @@ public class MapDataLoader : MapDataLoaderBase
         serverDataComplete.serverMetaData_s.defenseReport = new List<ReportData>();
         if (MetaData.ContainsKey("dl"))
         {
-            List<object> attackData = (List<object>)MetaData["dl"];
-            foreach (List<object> data in attackData)
+            List<object> defenseData = (List<object>)MetaData["dl"];
+            foreach (List<object> data in defenseData)
             {
-                ReportData rda = new ReportData();
-                if (rda.initWithList(data))
+                ReportData report = new ReportData();
+                if (report.initWithList(data))
                 {
-                    serverDataComplete.serverMetaData_s.defenseReport.Add(rda);
+                    serverDataComplete.serverMetaData_s.defenseReport.Add(report);
                 }
             }
             if (Singleton<SceneLoader>.Instance.myCurrentScene == CurrentScene.VillageScene)
                 UIConstants._defenseData = serverDataComplete.serverMetaData_s.defenseReport;
         }
-        GameMetaData gmd = serverDataComplete.serverMetaData_s;
-        if (gmd != null)
+        GameMetaData gameMetaData = serverDataComplete.serverMetaData_s;
+        if (gameMetaData != null)
         {
-            List<RecentAttackData> rats = gmd.getRecentDefenses(serverDataComplete.serverGameTimersData_s.lastLoginTime);
-            if (rats.Count > 0)
+            List<RecentAttackData> recentDefenses = gameMetaData.getRecentDefenses(serverDataComplete.serverGameTimersData_s.lastLoginTime);
+            if (recentDefenses.Count > 0)
             {
                 AppPrefs.SetInt("ReportAlertType", 1);
                 Debug.LogError("Setting value to 1>>>>>>");
             }
-            else if (gmd.getRecentAttacks(serverDataComplete.serverGameTimersData_s.lastLoginTime).Count > 0)
+            else if (gameMetaData.getRecentAttacks(serverDataComplete.serverGameTimersData_s.lastLoginTime).Count > 0)
             {
                 AppPrefs.SetInt("ReportAlertType", 2);
                 Debug.LogError("Setting value to 2>>>>>>");
@@ -669,9 +666,9 @@ public class MapDataLoader : MapDataLoaderBase
         serverDataComplete.serverMetaData_s.singlePlayerChapters = new List<SinglePlayerChapterData>();
         if (MetaData.ContainsKey("single_map_data"))
         {
-            List<object> chapterDataDictionary = (List<object>)MetaData["single_map_data"];
+            List<object> chapterList = (List<object>)MetaData["single_map_data"];
             bool previousLocked = false;
-            foreach (object data in chapterDataDictionary)
+            foreach (object data in chapterList)
             {
                 SinglePlayerChapterData chapter = new SinglePlayerChapterData();
                 if (chapter.initWithDictionary((Dictionary<string, object>)data))

@@ -78,11 +78,11 @@ public class MelvizoSinglePlayerMapController : MonoBehaviour {
             // This flag is passed as the second argument of InitializeSinglePlayerMap. It turns
             // true after the first mission with zero stars, so every later mission receives true
             // there.
-            bool isCurrentLevel = false;
+            bool isLocked = false;
 
-            for (int chapterNumber = 0; chapterNumber < AttackDataManager.getInstance().singlePlayerChapterData.Count; chapterNumber++)
+            for (int chapterIndex = 0; chapterIndex < AttackDataManager.getInstance().singlePlayerChapterData.Count; chapterIndex++)
                 {
-                SinglePlayerChapterData chapterData = AttackDataManager.getInstance().singlePlayerChapterData[chapterNumber];
+                SinglePlayerChapterData chapterData = AttackDataManager.getInstance().singlePlayerChapterData[chapterIndex];
                 for (int index = 0; index < chapterData.SinglePlayerMapID.Count; index++)
                     {
                     // Extra missions beyond the scene's objects are skipped. Each later chapter
@@ -94,14 +94,14 @@ public class MelvizoSinglePlayerMapController : MonoBehaviour {
                     if (starsWon > 0)
                         {
                         // completed level
-                        singlePlayerMapObjects[villageIndex].InitializeSinglePlayerMap(singlePlayerMapIdData, isCurrentLevel, false);
+                        singlePlayerMapObjects[villageIndex].InitializeSinglePlayerMap(singlePlayerMapIdData, isLocked, false);
                         }
                     else
                         {
                         // The first zero-star mission gets false and true here and is set up as
                         // the current level.
-                        singlePlayerMapObjects[villageIndex].InitializeSinglePlayerMap(singlePlayerMapIdData, isCurrentLevel, true);
-                        isCurrentLevel = true;
+                        singlePlayerMapObjects[villageIndex].InitializeSinglePlayerMap(singlePlayerMapIdData, isLocked, true);
+                        isLocked = true;
                         }
                     villageIndex++;
                     }
