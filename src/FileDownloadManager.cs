@@ -70,24 +70,24 @@ public class FileDownloadManager : MonoSingleton<FileDownloadManager>
     /// <summary>
     /// DownloadNewImage
     /// </summary>
-    /// <param name="dateNew"></param>
-    private IEnumerator DownloadNewImage(DownloadData dateNew)
+    /// <param name="download"></param>
+    private IEnumerator DownloadNewImage(DownloadData download)
     {
-        Debug.LogError("Inside DownloadNewImage : Going to download Offer image : " + "Link : " + dateNew.url);
-        WWW pic = new WWW(dateNew.url);
-        yield return pic;
-        if (pic.error == null)
+        Debug.LogError("Inside DownloadNewImage : Going to download Offer image : " + "Link : " + download.url);
+        WWW request = new WWW(download.url);
+        yield return request;
+        if (request.error == null)
         {
-            handleImage(dateNew, pic.bytes);
-            pic.Dispose();
-            pic = null;
+            handleImage(download, request.bytes);
+            request.Dispose();
+            request = null;
             Resources.UnloadUnusedAssets();
         }
         else
         {
-            Debug.LogError(pic.error + " :Image downloading returns an error " + dateNew.url);
-            pic.Dispose();
-            pic = null;
+            Debug.LogError(request.error + " :Image downloading returns an error " + download.url);
+            request.Dispose();
+            request = null;
             Resources.UnloadUnusedAssets();
             // Pauses before releasing the flag so a failing link does not immediately start the
             // next request on the next frame.
@@ -147,12 +147,11 @@ public class FileDownloadManager : MonoSingleton<FileDownloadManager>
         return true;
     }
 
-    public byte[] getSavedImage(string Path)
+    public byte[] getSavedImage(string path)
     {
-        if (File.Exists(Path))
+        if (File.Exists(path))
         {
-            byte[] bytes = File.ReadAllBytes(Path);
-            return bytes;
+            return File.ReadAllBytes(path);
         }
         else
         {
@@ -166,8 +165,7 @@ public class FileDownloadManager : MonoSingleton<FileDownloadManager>
         // dimensions.
         Texture2D texture = new Texture2D(4, 4, TextureFormat.ARGB32, false);
         texture.LoadImage(imageArray_);
-        Sprite sprite = Sprite.Create(texture, new Rect(0, 0, texture.width, texture.height), new Vector2(0.5f, 0.5f));
-        return sprite;
+        return Sprite.Create(texture, new Rect(0, 0, texture.width, texture.height), new Vector2(0.5f, 0.5f));
     }
     #endregion
     #endregion

@@ -13,18 +13,18 @@ public UnityEngine.Object popUpFont;
 	void Awake () {
 		if (AppPrefs.GetString ("language", string.Empty) == "Hindi") {
 						popUpFont = Resources.Load ("ChanakyaPrefab");
-						GameObject popup = popUpFont as GameObject;
-		                UnityEngine.Font fontXml = popup.GetComponent<UILabel> ().trueTypeFont;
-						GetComponent<UILabel> ().trueTypeFont = fontXml;
+						GameObject chanakyaPrefab = popUpFont as GameObject;
+		                UnityEngine.Font chanakyaFont = chanakyaPrefab.GetComponent<UILabel> ().trueTypeFont;
+						GetComponent<UILabel> ().trueTypeFont = chanakyaFont;
 
                         // Overrides the Devanagari font set above. A label under English or
                         // Hinglish still goes through the size branch below.
                         if (transform.parent.name == "English" || transform.parent.name == "Hinglish")
                         {
                             popUpFont = Resources.Load("CambariaPrefab");
-                            GameObject popup999 = popUpFont as GameObject;
-                            UnityEngine.Font fontXml999 = popup999.GetComponent<UILabel>().trueTypeFont;
-                            GetComponent<UILabel>().trueTypeFont = fontXml999;
+                            GameObject cambariaPrefab = popUpFont as GameObject;
+                            UnityEngine.Font cambariaFont = cambariaPrefab.GetComponent<UILabel>().trueTypeFont;
+                            GetComponent<UILabel>().trueTypeFont = cambariaFont;
                             GetComponent<UILabel>().fontStyle = FontStyle.Normal;
                         }
 
@@ -33,9 +33,9 @@ public UnityEngine.Object popUpFont;
                         if(name == "AboutVersion" || name == "AboutText" || name == "AboutQueries")
                         {
                             popUpFont = Resources.Load("CambariaPrefab");
-                            GameObject popup123 = popUpFont as GameObject;
-                            UnityEngine.Font fontXml123 = popup123.GetComponent<UILabel>().trueTypeFont;
-                            GetComponent<UILabel>().trueTypeFont = fontXml123;
+                            GameObject cambariaPrefab = popUpFont as GameObject;
+                            UnityEngine.Font cambariaFont = cambariaPrefab.GetComponent<UILabel>().trueTypeFont;
+                            GetComponent<UILabel>().trueTypeFont = cambariaFont;
                             GetComponent<UILabel>().fontStyle = FontStyle.Normal;
                         }
                         else
@@ -45,18 +45,18 @@ public UnityEngine.Object popUpFont;
                         }
 				} else {
 						popUpFont = Resources.Load ("CambariaPrefab");
-						GameObject popup1 = popUpFont as GameObject;
-						UnityEngine.Font fontXml1 = popup1.GetComponent<UILabel> ().trueTypeFont;
-						GetComponent<UILabel> ().trueTypeFont = fontXml1;
+						GameObject cambariaPrefab = popUpFont as GameObject;
+						UnityEngine.Font cambariaFont = cambariaPrefab.GetComponent<UILabel> ().trueTypeFont;
+						GetComponent<UILabel> ().trueTypeFont = cambariaFont;
 						GetComponent<UILabel> ().fontStyle = FontStyle.Normal;
 
 						// Hindi-only labels get the Devanagari font and the same enlargement even
 						// when another language is chosen.
 						if (transform.parent.name == "Hindi") {
 								popUpFont = Resources.Load ("ChanakyaPrefab");
-								GameObject popup = popUpFont as GameObject;
-								UnityEngine.Font fontXml = popup.GetComponent<UILabel> ().trueTypeFont;
-								GetComponent<UILabel> ().trueTypeFont = fontXml;
+								GameObject chanakyaPrefab = popUpFont as GameObject;
+								UnityEngine.Font chanakyaFont = chanakyaPrefab.GetComponent<UILabel> ().trueTypeFont;
+								GetComponent<UILabel> ().trueTypeFont = chanakyaFont;
 								GetComponent<UILabel>().fontSize = Convert.ToInt32(GetComponent<UILabel>().fontSize * 1.35);
 								GetComponent<UILabel> ().fontStyle = FontStyle.Normal;
 						}

@@ -120,7 +120,7 @@ namespace Melvizo.Data
 		/// Mutable copy of PORT_LOCAL, so the local test port can be changed at runtime; as a
 		/// ushort it stays within 0–65535.
 		/// </summary>
-		internal static ushort LOCAL_TESTING_PORT = 6222;
+		internal static ushort LOCAL_TESTING_PORT = PORT_LOCAL;
 		internal const ushort PORT_LOCAL = 6222;
 		
 		internal const string TABLE_ID = "tableId";

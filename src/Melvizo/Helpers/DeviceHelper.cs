@@ -32,8 +32,7 @@ namespace Melvizo.Helpers
 			AndroidJavaClass _class = new AndroidJavaClass("com.melvizo.framework.DeviceHelper");
 
 			string _deviceID = _class.CallStatic<string>("getDeviceId", new System.Object[] { _activity });
-			_deviceID = _deviceID.ToLower();
-			return _deviceID;
+			return _deviceID.ToLower();
 		}
 
 		/// <summary>
@@ -60,9 +59,7 @@ namespace Melvizo.Helpers
             AndroidJavaClass _class = new AndroidJavaClass("com.unity3d.player.UnityPlayer"); // This static method does not depend on the activity type
             AndroidJavaObject _activity = _class.GetStatic<AndroidJavaObject>("currentActivity");
             _class = new AndroidJavaClass("com.melvizo.framework.DeviceHelper"); // This static method depends on the activity type
-            string _appVersion = _class.CallStatic<string>("getAppVersionName", new System.Object[] { _activity });
-
-            return _appVersion;
+            return _class.CallStatic<string>("getAppVersionName", new System.Object[] { _activity });
         }
 	
 		internal static string getOriginalDeviceId ()
