@@ -31,7 +31,7 @@ public class CharacterProjectileStraight : ProjectileStraight
 		
 		if (hasFired && targetObject)
 		{
-			nextDir = SetSubdefenceDirection(firingObject.getCenterTile(), targetObject.getCenterTile());;
+			nextDir = SetSubdefenceDirection(firingObject.getCenterTile(), targetObject.getCenterTile());
 			
 			// The clip restarts only when the sector changes, not every frame.
 			if (myDir != nextDir)

@@ -41,9 +41,9 @@ public class DarkBarrackInfoBase : MonoBehaviour
 
 	public void SetData(BuildingController build, int buildingId, int level)
 	{
-		// num is the last row index of the building's table and serves as the top level; a table
-		// with 6 rows gives num = 5.
-		int num = Constant.CSVBuildingData[buildingId + 2].Count - 1;
+		// topLevelRow is the last row index of the building's table and serves as the top level; a table
+		// with 6 rows gives topLevelRow = 5.
+		int topLevelRow = Constant.CSVBuildingData[buildingId + 2].Count - 1;
 		levelLabel.text = UIFunctions.GetTextDataFromKey("Level") + "-" + (level - 1);
 		buildingName.text = UIFunctions.GetTextDataFromKey(UIFunctions.GetBuildingName(buildingId));
 		description.text = UIFunctions.GetBuildingDescription(buildingId);
@@ -59,24 +59,24 @@ public class DarkBarrackInfoBase : MonoBehaviour
 		// The loop runs once, for troop id 10 only.
 		for (int i = 10; i <= 10; i++)
 		{
-			GameObject gameObject = UnityEngine.Object.Instantiate(_troopRef);
-			gameObject.name = string.Empty + i;
-			_scrollGrid.AddChild(gameObject.transform);
-			gameObject.SetActive(true);
-			gameObject.transform.localPosition = new Vector3(0f, 0f, 0f);
-			gameObject.transform.localScale = Vector3.one;
-			gameObject.GetComponent<TroopFrame>().costIcon.gameObject.SetActive(false);
-			gameObject.GetComponent<TroopFrame>().costlabel.text = UIFunctions.GetTextDataFromKey(UIFunctions.GetTroopName(i));
-			gameObject.GetComponent<TroopFrame>().id = i;
-			gameObject.GetComponent<TroopFrame>().Level = Singleton<CharacterManager>.Instance.GetCurrentTroopLevel((CharacterId)i);
-			Debug.Log(string.Concat("G-troop id: ", gameObject.GetComponent<TroopFrame>().id, " Level: ", gameObject.GetComponent<TroopFrame>().Level, " name: ", i, " d-Level: ", level));
-			UIFunctions.SetTroopFace(gameObject.GetComponent<TroopFrame>().face, i);
+			GameObject troopFrameObject = UnityEngine.Object.Instantiate(_troopRef);
+			troopFrameObject.name = string.Empty + i;
+			_scrollGrid.AddChild(troopFrameObject.transform);
+			troopFrameObject.SetActive(true);
+			troopFrameObject.transform.localPosition = new Vector3(0f, 0f, 0f);
+			troopFrameObject.transform.localScale = Vector3.one;
+			troopFrameObject.GetComponent<TroopFrame>().costIcon.gameObject.SetActive(false);
+			troopFrameObject.GetComponent<TroopFrame>().costlabel.text = UIFunctions.GetTextDataFromKey(UIFunctions.GetTroopName(i));
+			troopFrameObject.GetComponent<TroopFrame>().id = i;
+			troopFrameObject.GetComponent<TroopFrame>().Level = Singleton<CharacterManager>.Instance.GetCurrentTroopLevel((CharacterId)i);
+			Debug.Log(string.Concat("G-troop id: ", troopFrameObject.GetComponent<TroopFrame>().id, " Level: ", troopFrameObject.GetComponent<TroopFrame>().Level, " name: ", i, " d-Level: ", level));
+			UIFunctions.SetTroopFace(troopFrameObject.GetComponent<TroopFrame>().face, i);
 			// The troop is greyed out and its cost icon shown only when level + 8 < 10, that is,
 			// level 1 or lower.
 			if (i > level + 8)
 			{
-				UIFunctions.SetSpriteToGray(gameObject, true);
-				gameObject.GetComponent<TroopFrame>().costIcon.gameObject.SetActive(true);
+				UIFunctions.SetSpriteToGray(troopFrameObject, true);
+				troopFrameObject.GetComponent<TroopFrame>().costIcon.gameObject.SetActive(true);
 				Debug.Log("into IF1");
 			}
 			// The unlock text appears up to level 2, one level longer than the grey-out; for troop
@@ -88,28 +88,28 @@ public class DarkBarrackInfoBase : MonoBehaviour
 				_troopUnlockMessage.text = UIFunctions.GetTextDataFromKey("Level") + " " + (i - 8) + " " + UIFunctions.GetTextDataFromKey("JuiceBar_Name") + " " + UIFunctions.GetTextDataFromKey("Required");
 				Debug.Log("into IF2");
 			}
-			UIFunctions.SetSpriteToGray(gameObject.GetComponent<TroopFrame>().button.gameObject, false);
+			UIFunctions.SetSpriteToGray(troopFrameObject.GetComponent<TroopFrame>().button.gameObject, false);
 		}
 		_scrollView.GetComponent<BoxCollider>().enabled = false;
-		InfoBarDetails[] array = new InfoBarDetails[2];
+		InfoBarDetails[] infoBars = new InfoBarDetails[2];
 		for (int j = 0; j < 2; j++)
 		{
-			array[j] = bars[j].GetComponent<InfoBarDetails>();
+			infoBars[j] = bars[j].GetComponent<InfoBarDetails>();
 		}
-		array[0].nameOfPower.text = UIFunctions.GetTextDataFromKey("Health");
+		infoBars[0].nameOfPower.text = UIFunctions.GetTextDataFromKey("Health");
 		powerIcons[0].spriteName = "Health";
-		// Column 4 holds health; the current level's row is compared with the top row num.
-		array[0].countOfPower.text = UIFunctions.GetStringWithComma(int.Parse(Constant.CSVBuildingData[buildingId + 2][level - 1][4])) + " / " + UIFunctions.GetStringWithComma(int.Parse(Constant.CSVBuildingData[buildingId + 2][num][4].ToString()));
+		// Column 4 holds health; the current level's row is compared with the top row topLevelRow.
+		infoBars[0].countOfPower.text = UIFunctions.GetStringWithComma(int.Parse(Constant.CSVBuildingData[buildingId + 2][level - 1][4])) + " / " + UIFunctions.GetStringWithComma(int.Parse(Constant.CSVBuildingData[buildingId + 2][topLevelRow][4].ToString()));
 		// The bar fills by current over top health, so 500 / 1000 gives 0.5.
-		array[0].greenBar.value = float.Parse(Constant.CSVBuildingData[buildingId + 2][level - 1][4].ToString()) / float.Parse(Constant.CSVBuildingData[buildingId + 2][num][4].ToString());
-		array[0].gameObject.SetActive(true);
-		array[1].nameOfPower.text = UIFunctions.GetTextDataFromKey("TroopsUnlocked");
+		infoBars[0].greenBar.value = float.Parse(Constant.CSVBuildingData[buildingId + 2][level - 1][4].ToString()) / float.Parse(Constant.CSVBuildingData[buildingId + 2][topLevelRow][4].ToString());
+		infoBars[0].gameObject.SetActive(true);
+		infoBars[1].nameOfPower.text = UIFunctions.GetTextDataFromKey("TroopsUnlocked");
 		powerIcons[1].spriteName = "buddy";
-		// Troops unlocked counts level - 1 against num; level 3 of num 5 reads "2 / 5" and fills
+		// Troops unlocked counts level - 1 against topLevelRow; level 3 of topLevelRow 5 reads "2 / 5" and fills
 		// 0.4.
-		array[1].countOfPower.text = level - 1 + " / " + num;
-		array[1].greenBar.value = (float)(level - 1) / (float)num;
-		array[1].gameObject.SetActive(true);
+		infoBars[1].countOfPower.text = level - 1 + " / " + topLevelRow;
+		infoBars[1].greenBar.value = (float)(level - 1) / (float)topLevelRow;
+		infoBars[1].gameObject.SetActive(true);
 	}
 
 	public void OnInfoPressed(TroopFrame troop)

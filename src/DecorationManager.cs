@@ -16,22 +16,21 @@ public class DecorationManager: Analytics.MonoSingleton<DecorationManager>
 		finalParsedDecorationData.Clear();
 		if(obsDict.Count>0)
 		{
-			List<object> myarr = obsDict;
-			for (int i = 0; i < myarr.Count; i++) 
+			for (int i = 0; i < obsDict.Count; i++) 
 			{ 
-				Debug.LogError("inisde parse decoration dictionary=========================="+myarr[i].ToString());
+				Debug.LogError("inisde parse decoration dictionary=========================="+obsDict[i].ToString());
 				
 				// Each entry needs at least four comma-separated integers (unitId, numId, x, y);
 				// fields past the fourth are ignored. Fewer fields throw IndexOutOfRangeException,
 				// and non-numeric text throws FormatException.
-				string[] obElement = myarr[i].ToString().Split(',');
+				string[] fields = obsDict[i].ToString().Split(',');
 				int index=0;
 				
 				BuildingObjectData data = new BuildingObjectData(true);
-				data.unitId = int.Parse(obElement[index++]);
-				data.numId = int.Parse(obElement[index++]);
-				data.x = int.Parse(obElement[index++]);
-				data.y = int.Parse(obElement[index++]);
+				data.unitId = int.Parse(fields[index++]);
+				data.numId = int.Parse(fields[index++]);
+				data.x = int.Parse(fields[index++]);
+				data.y = int.Parse(fields[index++]);
 
 				finalParsedDecorationData.Add(data);
 			}
@@ -61,43 +60,27 @@ public class DecorationManager: Analytics.MonoSingleton<DecorationManager>
 	
 	public BuildingController AddDecorationOnMap(int id,TileCord tile, bool isOld= false)
 	{
-		string str = string.Empty;
-		if (UIConstants.isHD)
-		{
-			str = "Ipad3";
-		}
-		if(UIConstants.load2KSheets)
-		{
-			str = "_2K";
-		}
 		// The row is id - 100, so id 100 reads row 0. An id below 100 or beyond the table throws
 		// before any placement.
-		string decoInIst = Constant.CSVDecorationData[id+2-102][0][2];
+		_ = Constant.CSVDecorationData[id+2-102][0][2];
 		// Ids with no case here place nothing and return null.
 		switch ((BuildingsID)id)
  		{
 			case BuildingsID.kDecorationStart:
 				// The object is named "Building_" plus the id, for example "Building_105".
-				BuildingController _IndiaFlag = Singleton<MapManager>.Instance.AddDecorationToCanvas(tile, "Building_IndiaFlag", "Building_"+id,(int)id);
-				return _IndiaFlag;
+				return Singleton<MapManager>.Instance.AddDecorationToCanvas(tile, "Building_IndiaFlag", "Building_"+id,id);
 			case BuildingsID.kDecoration_PeaceFlag:
-				BuildingController _PeaceFlag = Singleton<MapManager>.Instance.AddDecorationToCanvas(tile, "Building_PeaceFlag", "Building_"+id,(int)id);
-				return _PeaceFlag;
+				return Singleton<MapManager>.Instance.AddDecorationToCanvas(tile, "Building_PeaceFlag", "Building_"+id,id);
 			case BuildingsID.kDecoration_BigFireStand:
-				BuildingController _BigFireStand = Singleton<MapManager>.Instance.AddDecorationToCanvas(tile, "Building_BigFireStand", "Building_"+id,(int)id);
-				return _BigFireStand;
+				return Singleton<MapManager>.Instance.AddDecorationToCanvas(tile, "Building_BigFireStand", "Building_"+id,id);
 			case BuildingsID.kDecoration_SmallFireStand:
-				BuildingController _SmallFireStand = Singleton<MapManager>.Instance.AddDecorationToCanvas(tile, "Building_SmallFireStand", "Building_"+id,(int)id);
-				return _SmallFireStand;
+				return Singleton<MapManager>.Instance.AddDecorationToCanvas(tile, "Building_SmallFireStand", "Building_"+id,id);
 			case BuildingsID.kDecoration_NatrajGold:
-				BuildingController _NatrajGold = Singleton<MapManager>.Instance.AddDecorationToCanvas(tile, "Building_NaarajGold", "Building_"+id,(int)id);
-				return _NatrajGold;
+				return Singleton<MapManager>.Instance.AddDecorationToCanvas(tile, "Building_NaarajGold", "Building_"+id,id);
 			case BuildingsID.kDecoration_NatrajStone:
-				BuildingController _NatrajStone= Singleton<MapManager>.Instance.AddDecorationToCanvas(tile, "Building_NaarajStone", "Building_"+id,(int)id);
-				return _NatrajStone;
+				return Singleton<MapManager>.Instance.AddDecorationToCanvas(tile, "Building_NaarajStone", "Building_"+id,id);
 			case BuildingsID.kDecoration_MarigoldFlower:
-				BuildingController _MarigoldFlower = Singleton<MapManager>.Instance.AddDecorationToCanvas(tile, "Building_MarigoldFlower", "Building_"+id,(int)id);
-				return _MarigoldFlower;
+				return Singleton<MapManager>.Instance.AddDecorationToCanvas(tile, "Building_MarigoldFlower", "Building_"+id,id);
 		}
 		return null;
 	}

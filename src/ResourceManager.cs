@@ -93,8 +93,8 @@ public class ResourceManager : Singleton<ResourceManager>
         // then clears the flag.
         if (calculateLoot == true)
         {
-            List<int> lootWehaveDone = GetMaxResources();
-            foreach (int k in lootWehaveDone)
+            List<int> maxResources = GetMaxResources();
+            foreach (int k in maxResources)
             {
                 Debug.Log(k);
             }
@@ -168,8 +168,7 @@ public class ResourceManager : Singleton<ResourceManager>
     {
         // Requires a headquarters on the map; with none, the [0] index throws.
         BuildingController buildingController = BuildingManager.Instance.GetBuildingWithId(BuildingsID.kMillitaryHeadquartor)[0];
-        resourceValue = buildingController.multiStorageBuilding.UpdateResourceValue(resourceValue, resourceType);
-        return resourceValue;
+        return buildingController.multiStorageBuilding.UpdateResourceValue(resourceValue, resourceType);
     }
 
     /// <summary>
@@ -309,15 +308,10 @@ public class ResourceManager : Singleton<ResourceManager>
     public int GetTotalResources(ResourceType type)
     {
         // Includes the headquarters share when one exists.
-        int TotalResources = 0;
         BuildingsID storageId = (BuildingsID)(-1);
         storageId = GetResourceStorageId(type);
         List<BuildingController> storageBuildings = BuildingManager.Instance.GetStorageBuildingsWithId(storageId);
-
-       
-        TotalResources = GetTotalResourcesFromAllStorages(storageBuildings, type);
-       
-        return TotalResources;
+        return GetTotalResourcesFromAllStorages(storageBuildings, type);
     }
 
     /// <summary>
@@ -328,8 +322,7 @@ public class ResourceManager : Singleton<ResourceManager>
     /// <returns></returns>
     public int GetTotalResourcesFromAllStorages(List<BuildingController> storageBuildings, ResourceType type)
     {
-        int TotalResources = 0;
-        TotalResources = GetTotalResources(storageBuildings);
+        int TotalResources = GetTotalResources(storageBuildings);
         // Without a headquarters only the given storages are counted.
         if (BuildingManager.Instance.GetBuildingWithId(BuildingsID.kMillitaryHeadquartor).Count > 0)
         {
@@ -351,8 +344,7 @@ public class ResourceManager : Singleton<ResourceManager>
     /// <returns></returns>
     public int GetMaxResourcesFromAllStorages(List<BuildingController> storageBuildings, ResourceType type)
     {
-        int TotalResources = 0;
-        TotalResources = GetMaxResources(storageBuildings);
+        int TotalResources = GetMaxResources(storageBuildings);
         if (BuildingManager.Instance.GetBuildingWithId(BuildingsID.kMillitaryHeadquartor).Count > 0)
         {
             TotalResources += GetMaxResourcesFromMultiStorageBuildings(BuildingManager.Instance.GetBuildingWithId(BuildingsID.kMillitaryHeadquartor)[0], type);
@@ -370,8 +362,6 @@ public class ResourceManager : Singleton<ResourceManager>
         // included.
         if (storageBuildings.Count > 0)
         {
-            ResourceType type = storageBuildings[0].GetComponent<StorageBuilding>().storedResourceType;
-
             foreach (BuildingController controller in storageBuildings)
             {
                
@@ -388,8 +378,6 @@ public class ResourceManager : Singleton<ResourceManager>
         // headquarters is excluded.
         if (storageBuildings.Count > 0)
         {
-            ResourceType type = storageBuildings[0].GetComponent<StorageBuilding>().storedResourceType;
-
             foreach (BuildingController controller in storageBuildings)
             {
                
@@ -399,19 +387,15 @@ public class ResourceManager : Singleton<ResourceManager>
         return TotalResources;
     }
 
-    public int GetTotalResourcesFromMultiStorageBuildings(BuildingController storageBuildings, ResourceType type)
+    public int GetTotalResourcesFromMultiStorageBuildings(BuildingController headquarters, ResourceType type)
     {
-        int TotalResources = 0;
         // Uses a 1-based type index, as in DistributeResourcesToStorages.
-        TotalResources += storageBuildings.multiStorageBuilding.resourceValues[(int)type - 1];
-        return TotalResources;
+        return headquarters.multiStorageBuilding.resourceValues[(int)type - 1];
     }
 
-    public int GetMaxResourcesFromMultiStorageBuildings(BuildingController storageBuildings, ResourceType type)
+    public int GetMaxResourcesFromMultiStorageBuildings(BuildingController headquarters, ResourceType type)
     {
-        int TotalResources = 0;
-        TotalResources += storageBuildings.multiStorageBuilding.maxResourceCapacity[(int)type - 1];
-        return TotalResources;
+        return headquarters.multiStorageBuilding.maxResourceCapacity[(int)type - 1];
     }
 
 
@@ -514,10 +498,10 @@ public class ResourceManager : Singleton<ResourceManager>
     /// <summary>
     /// Called post battle if all resources need to be saved onto the server.
     /// </summary>
-    /// <param name="resource1"></param>
-    /// <param name="resource2"></param>
-    /// <param name="resource3"></param>
-    private void saveLootOnServer(int resource1, int resource2, int resource3)
+    /// <param name="wood"></param>
+    /// <param name="flour"></param>
+    /// <param name="hay"></param>
+    private void saveLootOnServer(int wood, int flour, int hay)
     {
 
         // The server receives the three loot values as one comma-separated field, in the order
@@ -525,7 +509,7 @@ public class ResourceManager : Singleton<ResourceManager>
         WWWForm form = new WWWForm();
         form.AddField(SDF.userId, DataManager.getInstance().MyVillageData._userId);
         form.AddField(SDF.enemyId, DataManager.getInstance().OtherVillageData._userId);
-        form.AddField(SDF.data, resource1 + "," + resource2 + "," + resource3);
+        form.AddField(SDF.data, wood + "," + flour + "," + hay);
 
         ServerConnector.wwwAsync(new ServerRequestData(ServerCallType.Extra, ServerUrls.url_saveDefenderMapLoot, form, null, false, ServerCallPriority.Normal, errorSavingLoot));
 
@@ -566,11 +550,11 @@ public class ResourceManager : Singleton<ResourceManager>
             GetTotalLootHelper(resourceRef);
         }
 
-        List<BuildingController> resourceRefPersone =    BuildingManager.Instance.GetBuildingWithId(BuildingsID.kDarkOilStorage);
+        List<BuildingController> hayStorages =    BuildingManager.Instance.GetBuildingWithId(BuildingsID.kDarkOilStorage);
 
-        if(resourceRefPersone.Count > 0)
+        if(hayStorages.Count > 0)
         {
-            GetTotalLootHelper(resourceRefPersone);
+            GetTotalLootHelper(hayStorages);
         }
 
         //limit the loot only for resources
@@ -593,11 +577,11 @@ public class ResourceManager : Singleton<ResourceManager>
             GetTotalLootHelper(resourceRef);
         }
 
-        List<BuildingController> resourceRefDark =   BuildingManager.Instance.GetBuildingWithId(BuildingsID.kDarkOilDrill);
+        List<BuildingController> hayGenerators =   BuildingManager.Instance.GetBuildingWithId(BuildingsID.kDarkOilDrill);
 
-        if(resourceRefDark.Count > 0)
+        if(hayGenerators.Count > 0)
         {
-            GetTotalLootHelper(resourceRefDark);
+            GetTotalLootHelper(hayGenerators);
         }
 
         // Requires a headquarters, whose loot is added last.
@@ -643,7 +627,7 @@ public class ResourceManager : Singleton<ResourceManager>
         totalLoot[1] += tempBuilding.multiStorageBuilding.lootResource[1];
         tempBuilding.multiStorageBuilding.attackRemainingLoot[1] = tempBuilding.multiStorageBuilding.lootResource[1];
         tempBuilding.multiStorageBuilding.attackInitialLoot[1] = tempBuilding.multiStorageBuilding.lootResource[1];
-        totalLoot[2] += (int)(tempBuilding.multiStorageBuilding.lootResource[2]);
+        totalLoot[2] += tempBuilding.multiStorageBuilding.lootResource[2];
         tempBuilding.multiStorageBuilding.attackRemainingLoot[2] = (int)(float)(tempBuilding.multiStorageBuilding.lootResource[2]);
         tempBuilding.multiStorageBuilding.attackInitialLoot[2] = (int)(float)(tempBuilding.multiStorageBuilding.lootResource[2]);
     }
@@ -703,7 +687,7 @@ public class ResourceManager : Singleton<ResourceManager>
             // Only the first building in the list is read.
             for (int i = 0; i < 3; i++)
             {
-                resourceRef[0].GetComponent<MultipleStorageBuilding>().attackInitialLoot[i] = (int)resourceRef[0].GetComponent<MultipleStorageBuilding>().lootResource[i];
+                resourceRef[0].GetComponent<MultipleStorageBuilding>().attackInitialLoot[i] = resourceRef[0].GetComponent<MultipleStorageBuilding>().lootResource[i];
             }
             for (int i = 0; i < 3; i++)
             {
@@ -759,15 +743,15 @@ public class ResourceManager : Singleton<ResourceManager>
             Debug.LogError("building list for id "+BuildingsID.kMillitaryHeadquartor+" is empty ");
         }
         BuildingController multiStorageBuilding = Townhall[0];
-        List<int> currentResourceLis = new List<int>();
+        List<int> currentResources = new List<int>();
         // Order is wood, flour, hay, each including the headquarters share.
         List<BuildingController> storageBuildings = BuildingManager.Instance.GetStorageBuildingsWithId(BuildingsID.WoodStorage);
-        currentResourceLis.Add(GetTotalResourcesFromAllStorages(storageBuildings, ResourceType.Wood));
+        currentResources.Add(GetTotalResourcesFromAllStorages(storageBuildings, ResourceType.Wood));
         storageBuildings = BuildingManager.Instance.GetBuildingWithId(BuildingsID.FlourStorage);
-        currentResourceLis.Add(GetTotalResourcesFromAllStorages(storageBuildings, ResourceType.Flour));
+        currentResources.Add(GetTotalResourcesFromAllStorages(storageBuildings, ResourceType.Flour));
         storageBuildings = BuildingManager.Instance.GetBuildingWithId(BuildingsID.kDarkOilStorage);
-        currentResourceLis.Add(GetTotalResourcesFromAllStorages(storageBuildings, ResourceType.Hay));
-        return currentResourceLis;
+        currentResources.Add(GetTotalResourcesFromAllStorages(storageBuildings, ResourceType.Hay));
+        return currentResources;
     }
 
     /// <summary>
@@ -801,14 +785,14 @@ public class ResourceManager : Singleton<ResourceManager>
         // Requires a headquarters. Order is wood, flour, hay, each including headquarters
         // capacity.
         BuildingController multiStorageBuilding = BuildingManager.Instance.GetBuildingWithId(BuildingsID.kMillitaryHeadquartor)[0];
-        List<int> currentResourceLis = new List<int>();
+        List<int> maxResources = new List<int>();
         List<BuildingController> storageBuildings = BuildingManager.Instance.GetStorageBuildingsWithId(BuildingsID.WoodStorage);
-        currentResourceLis.Add(GetMaxResourcesFromAllStorages(storageBuildings, ResourceType.Wood));
+        maxResources.Add(GetMaxResourcesFromAllStorages(storageBuildings, ResourceType.Wood));
         storageBuildings = BuildingManager.Instance.GetStorageBuildingsWithId(BuildingsID.FlourStorage);
-        currentResourceLis.Add(GetMaxResourcesFromAllStorages(storageBuildings, ResourceType.Flour));
+        maxResources.Add(GetMaxResourcesFromAllStorages(storageBuildings, ResourceType.Flour));
         storageBuildings = BuildingManager.Instance.GetStorageBuildingsWithId(BuildingsID.kDarkOilStorage);
-        currentResourceLis.Add(GetMaxResourcesFromAllStorages(storageBuildings, ResourceType.Hay));
-        return currentResourceLis;
+        maxResources.Add(GetMaxResourcesFromAllStorages(storageBuildings, ResourceType.Hay));
+        return maxResources;
     }
 
     /// <summary>
@@ -859,10 +843,10 @@ public class ResourceManager : Singleton<ResourceManager>
 
         // Storage ids step by two from startValueForStorages, one per slot, and headquarters stock
         // is not counted.
-        BuildingsID heavyArmyGroup = startValueForStorages;
+        BuildingsID storageId = startValueForStorages;
         for (i = 0; i < totalAmountOfEachResource.Count; i++)
         {
-            List<BuildingController> resourceRef = BuildingManager.Instance.GetStorageBuildingsWithId((BuildingsID)((int)heavyArmyGroup + 2 * i));
+            List<BuildingController> resourceRef = BuildingManager.Instance.GetStorageBuildingsWithId((BuildingsID)((int)storageId + 2 * i));
             totalAmountOfEachResource[i] = GetTotalResources(resourceRef);
         }
     }
@@ -890,13 +874,11 @@ public class ResourceManager : Singleton<ResourceManager>
         // int.MinValue.
         coinCount = Math.Abs(coinCount);
 
+        CurrentCoins += coinCount;
+        if (HUD.instance != null)
         {
-            CurrentCoins += coinCount;
-            if (HUD.instance != null)
-            {
-                HUD.instance.updateCoins(CurrentCoins);
-            }   
-        }
+            HUD.instance.updateCoins(CurrentCoins);
+        }   
     }
 
     public void IncrementCoinsWithDelay(int amount)

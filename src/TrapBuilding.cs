@@ -46,7 +46,7 @@ public class TrapBuilding : DefenceBuilding,IUpgradeable
 		// Runs after SetBuildingLevelData, so the state starts from this level's data and range.
 		buildingController.InitiateState(buildingController.baseProperty.serverState);
 		
-		isFlying = (targetType == TargetType.Air ) ? true : false;
+		isFlying = targetType == TargetType.Air;
 		if(buildingController.isRegistered)
 		{
 			RegisterRange(this,rangedAttacker.maxAttackRange,true);
@@ -152,16 +152,9 @@ public class TrapBuilding : DefenceBuilding,IUpgradeable
 			targetType = TargetType.Air;
 		}
 
-		string sheetPostFix = UIConstants.sheetPostfix;
-		
-		if(UIConstants.load2KSheets)
-		{
-			sheetPostFix = "_2K";
-		}
-		
 		switch(buildingController.baseProperty.unitID)
 		{
-		case 27: //Suicidals
+		case (int)BuildingsID.kAirMine: //Suicidals
 			
 			// Only in the player's own base, and only once the trap has a level.
 			if(Singleton<AttackManager>.Instance == null && current_level > 0)
