@@ -41,8 +41,8 @@ public class DarkBarrackInfoBase : MonoBehaviour
 
 	public void SetData(BuildingController build, int buildingId, int level)
 	{
-		// topLevelRow is the last row index of the building's table and serves as the top level; a table
-		// with 6 rows gives topLevelRow = 5.
+		// The last row index of the building's table serves as the top level; a table with 6 rows
+		// gives topLevelRow = 5.
 		int topLevelRow = Constant.CSVBuildingData[buildingId + 2].Count - 1;
 		levelLabel.text = UIFunctions.GetTextDataFromKey("Level") + "-" + (level - 1);
 		buildingName.text = UIFunctions.GetTextDataFromKey(UIFunctions.GetBuildingName(buildingId));
@@ -98,15 +98,15 @@ public class DarkBarrackInfoBase : MonoBehaviour
 		}
 		infoBars[0].nameOfPower.text = UIFunctions.GetTextDataFromKey("Health");
 		powerIcons[0].spriteName = "Health";
-		// Column 4 holds health; the current level's row is compared with the top row topLevelRow.
+		// Column 4 holds health; the current level's row is compared with the top row.
 		infoBars[0].countOfPower.text = UIFunctions.GetStringWithComma(int.Parse(Constant.CSVBuildingData[buildingId + 2][level - 1][4])) + " / " + UIFunctions.GetStringWithComma(int.Parse(Constant.CSVBuildingData[buildingId + 2][topLevelRow][4].ToString()));
 		// The bar fills by current over top health, so 500 / 1000 gives 0.5.
 		infoBars[0].greenBar.value = float.Parse(Constant.CSVBuildingData[buildingId + 2][level - 1][4].ToString()) / float.Parse(Constant.CSVBuildingData[buildingId + 2][topLevelRow][4].ToString());
 		infoBars[0].gameObject.SetActive(true);
 		infoBars[1].nameOfPower.text = UIFunctions.GetTextDataFromKey("TroopsUnlocked");
 		powerIcons[1].spriteName = "buddy";
-		// Troops unlocked counts level - 1 against topLevelRow; level 3 of topLevelRow 5 reads "2 / 5" and fills
-		// 0.4.
+		// Troops unlocked counts level - 1 against the top level; level 3 of top level 5 reads "2 / 5"
+		// and fills 0.4.
 		infoBars[1].countOfPower.text = level - 1 + " / " + topLevelRow;
 		infoBars[1].greenBar.value = (float)(level - 1) / (float)topLevelRow;
 		infoBars[1].gameObject.SetActive(true);
